@@ -1,0 +1,8 @@
+namespace NorteTra.MobileOAM.Client.Services {
+    /// <summary>
+    /// Resolves a key to a file path for an image.
+    /// </summary>
+    public interface IImageService {
+        string GetFilePath(string key);
+    }
+}

@@ -1,0 +1,79 @@
+using System;
+
+using NorteTra.MobileOAM.Entity;
+using NorteTra.MobileOAM.Client.Services;
+using NorteTra.MobileOAM.Client.Navigation;
+using NorteTra.MobileOAM.Client.FormFields;
+using NorteTra.MobileOAM.Data.DAL;
+using NorteTra.MobileOAM.Entity.Utility;
+using NorteTra.MobileOAM.Data.Branding;
+
+namespace NorteTra.MobileOAM.Client.ViewModels
+{
+    /// <summary>
+    /// Base for screens that refresh the current account or profile and store the result back into
+    /// the context.
+    /// </summary>
+    public class BaseSharedUpdateViewModel : BaseViewModel
+    {
+        protected IDataAccess _dataAccess;
+
+        public BaseSharedUpdateViewModel(IContextService contextService, INetworkService networkService, IDataAccess dataAccess, IAnalyticService analyticService)
+            : this(contextService, networkService, dataAccess, analyticService, null) { }
+
+        public BaseSharedUpdateViewModel(IContextService contextService, INetworkService networkService, IDataAccess dataAccess, IAnalyticService analyticService, IBrandingService brandingService)
+            : base(contextService, networkService, analyticService, brandingService)
+        {
+            _dataAccess = dataAccess;
+        }
+
+        #region DAL
+
+        /// <summary>
+        /// Refreshes the current account and saves it as the current account.
+        /// </summary>
+        public void RefreshAccount(Action<OAMAccount> resultingAction)
+        {
+            // Both profile and account are required. The account number comes from the current
+            // account, and the refresh is meant to replace it.
+            if (_contextService.CurrentProfile == null || _contextService.CurrentAccount == null)
+            {
+                //We have no profile or account to refresh!
+                throw new Exception("Cannot refresh account without a current profile and account.");
+            }
+
+            CancelableAction<OAMAccount> response = new CancelableAction<OAMAccount>((a) =>
+                {
+                    // Saved before the caller's action runs, so the caller already sees the
+                    // refreshed account in the context.
+                    _contextService.SaveAsCurrentAccount(a);
+                    resultingAction(a);
+                });
+            _dataAccess.GetAccount(_contextService.CurrentAccount.UtilityAccountNumber, response);
+        }
+
+        /// <summary>
+        /// Refreshes the current profile and saves it as the current profile.
+        /// </summary>
+        public void RefreshProfile(Action<OAMProfile> resultingAction)
+        {
+            // Throws instead of fetching when no profile is loaded.
+            if (_contextService.CurrentProfile == null)
+            {
+                //We have no profile to refresh!
+                throw new Exception("Cannot refresh profile without a current profile.");
+            }
+
+            CancelableAction<OAMProfile> response = new CancelableAction<OAMProfile>((p) =>
+                {
+                    // Saved before the caller's action runs, so the context holds the new profile
+                    // by the time the caller sees it.
+                    _contextService.SaveAsCurrentProfile(p);
+                    resultingAction(p);
+                });
+
+            _dataAccess.GetProfile(response);
+        }
+        #endregion
+    }
+}
