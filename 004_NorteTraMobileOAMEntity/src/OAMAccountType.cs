@@ -12,6 +12,22 @@ namespace NorteTra.MobileOAM.Entity
         Unknown = 0,
         PostPaid,
         PrePaid,
-        USN
+        USN,
+        Business,
+        CommercialAccount,
+        ELECTRIC,
+        FPO,
+        Gas,
+        NATURALGAS,
+        PPC,
+        PrepaidNonPor,
+        PrepaidPuc,
+        Regular,
+        Renewals,
+        ResCommAccount,
+        Residential,
+        ResidentialAccount,
+        Standard,
+        WEC
     }
 }

@@ -11,6 +11,12 @@ namespace NorteTra.MobileOAM.Entity
         Kiosk = 0,
 
         [EnumMember]
-        Staffed = 1
+        Staffed = 1,
+
+        [EnumMember]
+        Cash = 2,
+
+        [EnumMember]
+        Credit = 3
     }
 }

@@ -26,6 +26,16 @@ namespace NorteTra.MobileOAM.Entity
         CitibankERS,
         AutoPayDebit,
         MoneyOrder,
-        Fiserv
+        Fiserv,
+        BankDraft,
+        PrepaidCash,
+        DirectDeposit,
+        Internet,
+        QuickCheck,
+        Coupon,
+        DriveUp,
+        Ereceipt,
+        AutomaticDraft,
+        OnlineCreditCard
     }
 }
