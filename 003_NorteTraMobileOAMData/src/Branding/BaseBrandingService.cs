@@ -158,11 +158,11 @@ namespace NorteTra.MobileOAM.Data.Branding
 		/// </summary>
 		public string GetStoreUrl(OAMPlatform platform)
 		{
-			if (platform == OAMPlatform.iOS)
+			if (platform == OAMPlatform.MobileIOS)
 			{
 				return String.Format(IOS_APPURL_FORMAT, IosAppId);
 			}
-			else if (platform == OAMPlatform.Android)
+			else if (platform == OAMPlatform.MobileAndroid)
 			{
 				return String.Format(ANDROID_APPURL_FORMAT, AndroidAppId);
 			}

@@ -45,7 +45,7 @@ namespace NorteTra.MobileOAM.Data.Branding
 			};
 		}
 
-		public override OAMBrandType CurrentBrand { get { return OAMBrandType.MyWesternTexas; } }
+		public override OAMBrandType CurrentBrand { get { return OAMBrandType.OBTEZO; } }
 		/// <summary>
 		/// Always true, so this brand is limited to Texas customers.
 		/// </summary>

@@ -126,19 +126,19 @@ namespace NorteTra.MobileOAM.Data.DAL
         public void GetProfile(CancelableAction<OAMProfile> resultingAction)
         {
             // A null profile means either a failed call or a failed translation.
-            HandleSecure(resultingAction.RunResultingAction, 
+            HandleSecure<OAMProfile>(resultingAction.RunResultingAction, 
                 (c) => c.BeginGetUserProfile(_username, _password, (r) => { try { resultingAction.RunResultingAction(TranslationHelper.FromService(c.EndGetUserProfile(r))); } catch { resultingAction.RunResultingAction(null); } }, null), null);
         }
 
         public void GetAccount(string utilityAccountNumber, CancelableAction<OAMAccount> resultingAction)
         {
-            HandleSecure(resultingAction.RunResultingAction,
+            HandleSecure<OAMAccount>(resultingAction.RunResultingAction,
                 (c) => c.BeginGetAccount(_username, _password, utilityAccountNumber, (r) => { try { resultingAction.RunResultingAction(TranslationHelper.FromService(c.EndGetAccount(r))); } catch { resultingAction.RunResultingAction(null); } }, null), null);
         }
 
         public void GetDailyUsage(string utilityAccountNumber, DateTime startDate, DateTime endDate, CancelableAction<OAMUsageDataPoint[]> resultingAction)
         {
-            HandleSecure(resultingAction.RunResultingAction,
+            HandleSecure<OAMUsageDataPoint[]>(resultingAction.RunResultingAction,
                 (c) => c.BeginGetDailyUsage(_username, _password, utilityAccountNumber, startDate, endDate, (r) => { try { resultingAction.RunResultingAction(TranslationHelper.FromService(c.EndGetDailyUsage(r))); } catch { resultingAction.RunResultingAction(null); } }, null), null);
         }
 
@@ -234,7 +234,7 @@ namespace NorteTra.MobileOAM.Data.DAL
         {
             // Unlike secure calls, geocoding goes through the utility service and needs no
             // sign-in.
-            HandleUtility(resultingAction.RunResultingAction,
+            HandleUtility<OAMGeoCoordinate>(resultingAction.RunResultingAction,
                 (c) => c.BeginGetGoogleGeoCode(address, city, state, zipCode, (r) => { try { resultingAction.RunResultingAction(TranslationHelper.FromService(c.EndGetGoogleGeoCode(r))); } catch { resultingAction.RunResultingAction(null); } }, null), null);
         }
 
@@ -242,13 +242,13 @@ namespace NorteTra.MobileOAM.Data.DAL
         {
             // Payment locations are filtered by the current brand. The radius is passed through
             // unchanged, in whatever unit the service expects.
-            HandleUtility(resultingAction.RunResultingAction,
+            HandleUtility<OAMPaymentLocation[]>(resultingAction.RunResultingAction,
                             (c) => c.BeginGetPaymentLocations(TranslationHelper.ToService(_brandingService.CurrentBrand), latitude, longitude, radius, (r) => { try { resultingAction.RunResultingAction(TranslationHelper.FromService(c.EndGetPaymentLocations(r))); } catch { resultingAction.RunResultingAction(null); } }, null), null); ;
         }
 
         public void GetHomeServicebyCoordinates(int maxItem, double latitude, double longitude, OAMHomeServiceType homeServiceType, CancelableAction<OAMHomeService[]> resultingAction)
         {
-            HandleUtility(resultingAction.RunResultingAction,
+            HandleUtility<OAMHomeService[]>(resultingAction.RunResultingAction,
                             (c) => c.BeginGetHomeServicebyCoordinates(TranslationHelper.ToService(_brandingService.CurrentBrand), maxItem, latitude, longitude, TranslationHelper.ToService(homeServiceType), (r) => { try { resultingAction.RunResultingAction(TranslationHelper.FromService(c.EndGetHomeServicebyCoordinates(r))); } catch { resultingAction.RunResultingAction(null); } }, null), null); ;
         }
 
@@ -503,12 +503,12 @@ namespace NorteTra.MobileOAM.Data.DAL
                 }
                 else
                 {
-                    HandleSecure(resultingAction.RunResultingAction,
+                    HandleSecure<string>(resultingAction.RunResultingAction,
                         (c) => c.BeginGenerateSSOTokenUrl(_username, _password, serviceBrand, t, (r) => { try { resultingAction.RunResultingAction(c.EndGenerateSSOTokenUrl(r)); } catch { resultingAction.RunResultingAction(null); } }, null), null);
                 }
             });
 
-            HandleSecure(continueCancelable.RunResultingAction,
+            HandleSecure<string>(continueCancelable.RunResultingAction,
                 (c) => c.BeginGenerateFISToken(_username, _password, serviceBrand, utilityAccountNumber, (r) => { try { continueCancelable.RunResultingAction(c.EndGenerateFISToken(r)); } catch { continueCancelable.RunResultingAction(null); } }, null), null);
         }
 
@@ -589,7 +589,7 @@ namespace NorteTra.MobileOAM.Data.DAL
         public void GetNotifications(CancelableAction<OAMNotification[]> resultingAction)
         {
             // Notifications are always requested for the DER brand, whatever the current brand.
-            HandleUtility(resultingAction.RunResultingAction,
+            HandleUtility<OAMNotification[]>(resultingAction.RunResultingAction,
                 (c) => c.BeginGetNotifications(UtilityServiceReference.OAMBrand.DER, (r) => { try { resultingAction.RunResultingAction(TranslationHelper.FromService(c.EndGetNotifications(r))); } catch { resultingAction.RunResultingAction(null); } }, null), null);
         }
 
@@ -599,19 +599,19 @@ namespace NorteTra.MobileOAM.Data.DAL
             // brand explicitly.
             if (brand == OAMBrandType.DER)  // Default
             {
-                HandleUtility(resultingAction.RunResultingAction,
+                HandleUtility<OAMSocialFeed[]>(resultingAction.RunResultingAction,
                 (c) => c.BeginGetSocialFeed(TranslationHelper.ToService(type), maxItem, (r) => { try { resultingAction.RunResultingAction(TranslationHelper.FromService(c.EndGetSocialFeed(r))); } catch { resultingAction.RunResultingAction(null); } }, null), null);
             }
             else
             {
-                HandleUtility(resultingAction.RunResultingAction,
-                (c) => c.BeginGetSocialFeedByBrand(TranslationHelper.ToService(type), maxItem,TranslationHelper.ToService(brand), (r) => { try { resultingAction.RunResultingAction(TranslationHelper.FromService(c.EndGetSocialFeed(r))); } catch { resultingAction.RunResultingAction(null); } }, null), null);
+                HandleUtility<OAMSocialFeed[]>(resultingAction.RunResultingAction,
+                (c) => c.BeginGetSocialFeedByBrand(TranslationHelper.ToService(type), maxItem,TranslationHelper.ToService(brand), (r) => { try { resultingAction.RunResultingAction(TranslationHelper.FromService(c.EndGetSocialFeedByBrand(r))); } catch { resultingAction.RunResultingAction(null); } }, null), null);
             }
         }
 
         public void GetRAFAccumulators(string referralId, CancelableAction<RAFAccumulators> resultingAction)
         {
-            HandleSecure(resultingAction.RunResultingAction,
+            HandleSecure<RAFAccumulators>(resultingAction.RunResultingAction,
                 (c) => c.BeginAffiliateAccumulators(_username, _password, referralId, (r) => { try { resultingAction.RunResultingAction(TranslationHelper.FromService(c.EndAffiliateAccumulators(r))); } catch { resultingAction.RunResultingAction(null); } }, null), null);
         }
 
@@ -626,13 +626,13 @@ namespace NorteTra.MobileOAM.Data.DAL
 
         public void GetRenewalPlan(string planCode, CancelableAction<OAMPlan> resultingAction)
         {
-            HandleSecure(resultingAction.RunResultingAction,
+            HandleSecure<OAMPlan>(resultingAction.RunResultingAction,
                 (c) => c.BeginGetRenewalPlan(_username, _password, planCode, (r) => { try { resultingAction.RunResultingAction(TranslationHelper.FromService(c.EndGetRenewalPlan(r))); } catch { resultingAction.RunResultingAction(null); } }, null), null);
         }
 
         public void GetRenewalPlans(CancelableAction<OAMPlan[]> resultingAction)
         {
-            HandleSecure(resultingAction.RunResultingAction,
+            HandleSecure<OAMPlan[]>(resultingAction.RunResultingAction,
                 (c) => c.BeginGetRenewalPlans(_username, _password, (r) => { try { resultingAction.RunResultingAction(TranslationHelper.FromService(c.EndGetRenewalPlans(r))); } catch { resultingAction.RunResultingAction(null); } }, null), null);
         }
 
@@ -644,7 +644,7 @@ namespace NorteTra.MobileOAM.Data.DAL
 
         public void GetStateOptions(CancelableAction<OAMStateOption[]> resultingAction)
         {
-            HandleUtility(resultingAction.RunResultingAction,
+            HandleUtility<OAMStateOption[]>(resultingAction.RunResultingAction,
                 (c) => c.BeginGetStateOptions(TranslationHelper.ToService(_brandingService.CurrentBrand), (r) => { try { resultingAction.RunResultingAction(TranslationHelper.FromService(c.EndGetStateOptions(r))); } catch { resultingAction.RunResultingAction(null); } }, null), null);
         }
 

@@ -79,41 +79,41 @@ namespace NorteTra.MobileOAM.Data.DAL
         /// </summary>
         internal static ProxyBrand ToService(OAMBrandType brand, OAMAccountType type)
         {
-            if ((type == OAMAccountType.Service))
+            if ((type == OAMAccountType.PrePaid))
             {
                 switch (brand)
                 {
-                    case OAMBrandType.NorteTra:
+                    case OAMBrandType.DER:
                         return ProxyBrand.DE;
-                    case OAMBrandType.SelroTo:
+                    case OAMBrandType.CPL:
                         return ProxyBrand.CPL;
-                    case OAMBrandType.CalvoTor:
+                    case OAMBrandType.FCP:
                         return ProxyBrand.FCP_PRE;
                     default:
                         return ProxyBrand.Unknown;
                 }
             }
-            else if (type == OAMAccountType.Move)
+            else if (type == OAMAccountType.PostPaid)
             {
                 switch (brand)
                 {
-                    case OAMBrandType.NorteTra:
+                    case OAMBrandType.DER:
                         return ProxyBrand.DETX;
-                    case OAMBrandType.SelroTo:
+                    case OAMBrandType.CPL:
                         return ProxyBrand.CPLTX;
-                    case OAMBrandType.ZalroTia:
+                    case OAMBrandType.OBTEZO:
                         return ProxyBrand.OBTEZO;
-                    case OAMBrandType.CalvoTor:
+                    case OAMBrandType.FCP:
                         return ProxyBrand.FCP;
                     default:
                         return ProxyBrand.Unknown;
                 }
             }
-            else if (type == OAMAccountType.Communication)
+            else if (type == OAMAccountType.USN)
             {
                 switch (brand)
                 {
-                    case OAMBrandType.NorteTra:
+                    case OAMBrandType.DER:
                         return ProxyBrand.DEUSN;
                     default:
                         return ProxyBrand.Unknown;

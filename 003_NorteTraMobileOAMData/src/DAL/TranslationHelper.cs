@@ -449,7 +449,7 @@ namespace NorteTra.MobileOAM.Data.DAL
                     Balance = transaction.TransactionBalance,
                     Date = transaction.TransactionDate,
                     IsBill = isBill,
-                    PaymentType = isBill ? OAMPaymentType.NotSpecified : FromService(transaction.TransactionType)
+                    PaymentType = isBill ? OAMPaymentType.Unknown : FromService(transaction.TransactionType)
                 };
         }
 
@@ -462,9 +462,9 @@ namespace NorteTra.MobileOAM.Data.DAL
             switch (paymentSource)
             {
                 case "ACH":
-                    return OAMPaymentType.ACH;
+                    return OAMPaymentType.OnlineACH;
                 case "AH":
-                    return OAMPaymentType.ACH;
+                    return OAMPaymentType.OnlineACH;
                 case "CD":
                     return OAMPaymentType.BankDraft;
                 case "PE":
@@ -502,7 +502,7 @@ namespace NorteTra.MobileOAM.Data.DAL
                 case "Fiserv":
                     return OAMPaymentType.Fiserv;
                 default:
-                    return OAMPaymentType.NotSpecified;
+                    return OAMPaymentType.Unknown;
             }
         }
 
@@ -515,7 +515,7 @@ namespace NorteTra.MobileOAM.Data.DAL
                     EndDate = item.UsageEndDate.AddDays(1), /* Format dates for display */
                     StartDate = item.UsageStartDate.AddDays(1), /* Format dates for display */
                     AverageTemperatureHigh = item.WeatherTemperatureHigh,
-                    Interval = OAMUsageDataIntervalType.Bill
+                    Interval = OAMUsageDataIntervalType.Monthly
                     /* Do not set prior year amount, that will be done by the caller using the full list of items */
                 };
         }
@@ -608,8 +608,8 @@ namespace NorteTra.MobileOAM.Data.DAL
                     State = homeService.State,
                     ZipCode = homeService.Zipcode,
                     Distance = homeService.Distance,
-                    Longitude = homeService.Latitude,
-                    Latitude = homeService.Longitude,
+                    Longitude = homeService.Longitude,
+                    Latitude = homeService.Latitude,
                     BusinessPhone = homeService.BusinessPhone,
                     TollFree = homeService.TollFree,
                     WebsiteUrl = homeService.WebsiteUrl,
@@ -629,11 +629,11 @@ namespace NorteTra.MobileOAM.Data.DAL
                 case OAMServiceHomeServiceType.Electrical:
                     return OAMHomeServiceType.Electrical;
                 case OAMServiceHomeServiceType.Heating_AC:
-                    return OAMHomeServiceType.HeatingAirConditioning;
+                    return OAMHomeServiceType.Heating_AC;
                 case OAMServiceHomeServiceType.Plumbing:
                     return OAMHomeServiceType.Plumbing;
                 default:
-                    return OAMHomeServiceType.All;
+                    return OAMHomeServiceType.Undefined;
             }                       
         }
 
@@ -644,7 +644,7 @@ namespace NorteTra.MobileOAM.Data.DAL
                 case OAMHomeServiceType.Electrical:
                     return OAMServiceHomeServiceType.Electrical;
 
-                case OAMHomeServiceType.HeatingAirConditioning:
+                case OAMHomeServiceType.Heating_AC:
                     return OAMServiceHomeServiceType.Heating_AC;
 
                 case OAMHomeServiceType.Plumbing:
