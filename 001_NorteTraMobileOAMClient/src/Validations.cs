@@ -70,7 +70,7 @@ public static void ValidateStateCode(FormFieldText textField)
 
 public static void ValidateCreditCard(FormFieldText textField, OAMAccountType accountType)
 {
-    if(accountType == OAMAccountType.Prepaid)
+    if(accountType == OAMAccountType.PrePaid)
     {
         validateAgainstRegex (textField, PREPAIDCREDIT_CARD_REGEX, true);
     }
@@ -111,7 +111,7 @@ public static void ValidatePaymentAmount(FormFieldText textField, OAMAccountType
             paymentAmount = Decimal.Parse (textField.Value);
         } catch {
         }
-        if (accountType == OAMAccountType.Prepaid) {
+        if (accountType == OAMAccountType.PrePaid) {
                     // Prepaid accepts 10 to 500 inclusive; any other non-default type accepts 1 to
                     // 49999; the default type accepts 1 to 500.
                     if (paymentAmount < 10 || paymentAmount > 500) {

@@ -6,9 +6,11 @@ namespace NorteTra.MobileOAM.Client.FormFields
 {
 	public abstract class BaseFormField
 	{
-		public readonly Link Link;
+		public Link Link;
 		
 		public string Label { get; set; }
+
+		public FormFieldHighlight Highlight { get; set; }
 
 		public Func<bool> GetEnabled { get; set; }
 
@@ -34,6 +36,26 @@ namespace NorteTra.MobileOAM.Client.FormFields
             OnFieldChanged = DoNothing;
             // Unlike GetEnabled, this is stored as given and may be null.
             _inspectState = inspectState;
+        }
+
+        /// <summary>
+        /// The enabled check decides whether the field is shown.
+        /// </summary>
+        public bool IsVisible()
+        {
+            return GetEnabled();
+        }
+
+        /// <summary>
+        /// Runs the state inspection given to the constructor, which brings the field's texts and
+        /// options up to date before it is shown.
+        /// </summary>
+        public void Update()
+        {
+            if (_inspectState != null)
+            {
+                _inspectState();
+            }
         }
 
         protected void DoNothing() { }

@@ -1,6 +1,5 @@
 using System;
 using NorteTra.MobileOAM.Client.Navigation;
-using NorteTra.MobileOAM.Client.Data;
 using NorteTra.MobileOAM.Entity;
 
 namespace NorteTra.MobileOAM.Client.Services

@@ -157,11 +157,11 @@ namespace NorteTra.MobileOAM.Client.ViewModels
                     return HISTORYPAYMENT_CASH_SUBTEXT;
                 case OAMPaymentType.ORCC:
                     return HISTORYPAYMENT_ORCC_SUBTEXT;
-                case OAMPaymentType.ACH:
+                case OAMPaymentType.OnlineACH:
                     return HISTORYPAYMENT_ACH_SUBTEXT;
                 case OAMPaymentType.CreditCard:
                     return HISTORYPAYMENT_CREDITCARD_SUBTEXT;
-                case OAMPaymentType.PrincetonEcom:
+                case OAMPaymentType.Princeton:
                     return HISTORYPAYMENT_PRINCETON_SUBTEXT;
                 case OAMPaymentType.AutoPayCredit:
                     return HISTORYPAYMENT_AUTOPAYCREDIT_SUBTEXT;
@@ -179,7 +179,7 @@ namespace NorteTra.MobileOAM.Client.ViewModels
                     return HISTORYPAYMENT_CHOICEPAY_SUBTEXT;
                 case OAMPaymentType.CreditAgency:
                     return HISTORYPAYMENT_CREDITAGENCY_SUBTEXT;
-                case OAMPaymentType.Citibank:
+                case OAMPaymentType.CitibankERS:
                     return HISTORYPAYMENT_CITIBANK_SUBTEXT;
                 case OAMPaymentType.AutoPayDebit:
                     return HISTORYPAYMENT_AUTOPAYDEBIT_SUBTEXT;

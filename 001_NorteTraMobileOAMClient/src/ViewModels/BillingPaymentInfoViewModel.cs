@@ -219,7 +219,7 @@ namespace NorteTra.MobileOAM.Client.ViewModels
             return this._contextService.CurrentAccount != null &&
                 (this._contextService.CurrentAccount.AccountType == OAMAccountType.PrePaid ||
                 this._contextService.CurrentAccount.AccountType == OAMAccountType.PostPaid ||
-                this._contextService.CurrentAccount.AccountType == OAMAccountType.Wholesale)
+                this._contextService.CurrentAccount.AccountType == OAMAccountType.USN)
                 && _contextService.isPaymentServiceAvailable;
         }
 
@@ -228,7 +228,7 @@ namespace NorteTra.MobileOAM.Client.ViewModels
             return this._contextService.CurrentAccount != null &&
                 (this._contextService.CurrentAccount.AccountType == OAMAccountType.PrePaid ||
                 this._contextService.CurrentAccount.AccountType == OAMAccountType.PostPaid ||
-                this._contextService.CurrentAccount.AccountType == OAMAccountType.Wholesale)
+                this._contextService.CurrentAccount.AccountType == OAMAccountType.USN)
                 && _contextService.isPaymentServiceAvailable;
         }
     }

@@ -178,11 +178,11 @@ namespace NorteTra.MobileOAM.Client.ViewModels
         {
             switch (_homeService.HomeServiceType)
             {
-                case OAMHomeServiceType.MISTERSPARKY:
+                case OAMHomeServiceType.Electrical:
                     return ImageService.Instance.GetFilePath("HOMESERVICE_MISTERSPARKY_KEY");
-                case OAMHomeServiceType.ONEHOUR:
+                case OAMHomeServiceType.Heating_AC:
                     return ImageService.Instance.GetFilePath("HOMESERVICE_ONEHOUR_KEY");
-                case OAMHomeServiceType.BENFRANKLIN:
+                case OAMHomeServiceType.Plumbing:
                     return ImageService.Instance.GetFilePath("HOMESERVICE_BENFRANKLIN_KEY");
                 default:
                     return string.Empty;

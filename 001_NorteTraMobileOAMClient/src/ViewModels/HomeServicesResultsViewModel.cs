@@ -127,7 +127,7 @@ namespace NorteTra.MobileOAM.Client.ViewModels
                 string source = string.Empty;
                 string description = string.Empty;
                 string imagePath = string.Empty;
-                OAMHomeServiceType type = OAMHomeServiceType.Unknown;
+                OAMHomeServiceType type = OAMHomeServiceType.Undefined;
                 string webUrl = string.Empty;
                 // The index into the service strings is the same as the one into the services, so
                 // a services array longer than the string array throws when the index is out of
@@ -140,7 +140,7 @@ namespace NorteTra.MobileOAM.Client.ViewModels
                             description = "Residential electrician";
                             imagePath = ImageService.Instance.GetFilePath("HOMESERVICE_MISTERSPARKY_KEY");
                             webUrl = MISTERSPARKY_URL;
-                            type = OAMHomeServiceType.Mistersparky;
+                            type = OAMHomeServiceType.Electrical;
                             break;
                         }
                     case "heating & air conditioning":
@@ -149,7 +149,7 @@ namespace NorteTra.MobileOAM.Client.ViewModels
                             description = "Central heating and air";
                             imagePath = ImageService.Instance.GetFilePath("HOMESERVICE_ONEHOUR_KEY");
                             webUrl = ONEHOUR_URL;
-                            type = OAMHomeServiceType.OneHour;
+                            type = OAMHomeServiceType.Heating_AC;
                             break;
                         }
                     case "plumber":
@@ -158,7 +158,7 @@ namespace NorteTra.MobileOAM.Client.ViewModels
                             description = "Plumber services";
                             imagePath = ImageService.Instance.GetFilePath("HOMESERVICE_BENFRANKLIN_KEY");
                             webUrl = BENFRANKLIN_URL;
-                            type = OAMHomeServiceType.Benfranklin;
+                            type = OAMHomeServiceType.Plumbing;
                             break;
                         }
                 }

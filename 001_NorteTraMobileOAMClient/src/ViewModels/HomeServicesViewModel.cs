@@ -282,17 +282,17 @@ namespace NorteTra.MobileOAM.Client.ViewModels
 
             if (MisterSparkyCheckField.IsSelected)
 			{
-				_serviceSelections.Add(OAMHomeServiceType.ELECTRICAL);
+				_serviceSelections.Add(OAMHomeServiceType.Electrical);
                 _selectedServiceTypes.Add(ELECTRICAL_STRING);
             }
 			if (OneHourCheckField.IsSelected)
 			{
-				_serviceSelections.Add(OAMHomeServiceType.HEATINGCOOL);
+				_serviceSelections.Add(OAMHomeServiceType.Heating_AC);
                 _selectedServiceTypes.Add(HEATINGCOOLING_STRING);
             }
 			if (BenFranklinCheckField.IsSelected)
 			{
-				_serviceSelections.Add(OAMHomeServiceType.PLUMBING);
+				_serviceSelections.Add(OAMHomeServiceType.Plumbing);
                 _selectedServiceTypes.Add(PLUMBING_STRING);
             }
         }

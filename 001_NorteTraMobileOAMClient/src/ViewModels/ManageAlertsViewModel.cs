@@ -5,7 +5,6 @@ using NorteTra.MobileOAM.Client.FormFields;
 using NorteTra.MobileOAM.Client.Services;
 using NorteTra.MobileOAM.Entity;
 using NorteTra.MobileOAM.Data.DAL;
-using NorteTra.MobileOAM.Client.Logging;
 using NorteTra.MobileOAM.Data.Branding;
 
 namespace NorteTra.MobileOAM.Client.ViewModels

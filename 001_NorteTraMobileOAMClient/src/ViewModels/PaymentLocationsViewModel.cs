@@ -6,7 +6,6 @@ using NorteTra.MobileOAM.Client.Navigation;
 using NorteTra.MobileOAM.Client.Services;
 using NorteTra.MobileOAM.Client.FormFields;
 using NorteTra.MobileOAM.Data.DAL;
-using NorteTra.MobileOAM.Client.MockServices;
 using NorteTra.MobileOAM.Data.Branding;
 
 namespace NorteTra.MobileOAM.Client.ViewModels
@@ -18,6 +17,7 @@ namespace NorteTra.MobileOAM.Client.ViewModels
 		private Regex _zipCodeRegex;
 
 		public readonly ILocationService LocationService;
+		public OAMPermissionStatus LocationServicesStatus { get; set; }
 		public readonly FormFieldInformation SearchInformationField;
 		public readonly FormFieldText SearchField;
 		public readonly FormFieldButton SearchButton;

@@ -4,11 +4,9 @@ using NorteTra.MobileOAM.Client.Navigation;
 using NorteTra.MobileOAM.Client.Services;
 using NorteTra.MobileOAM.Client.FormFields;
 using NorteTra.MobileOAM.Data.DAL;
-using NorteTra.MobileOAM.Client.Exceptions;
 using NorteTra.MobileOAM.Entity.Utility;
 using NorteTra.MobileOAM.Data.Branding;
 using NorteTra.MobileOAM.Entity;
-using NorteTra.MobileOAM.Client.Enum;
 
 namespace NorteTra.MobileOAM.Client.ViewModels
 {
@@ -235,13 +233,13 @@ namespace NorteTra.MobileOAM.Client.ViewModels
         {
             // Unlike ShowPayNowLink, this does not check CurrentAccount for null; it relies on a
             // current login always having an account.
-            return _contextService.HasCurrentLogin && _contextService.CurrentAccount.AccountType == OAMAccountType.Postpaid;
+            return _contextService.HasCurrentLogin && _contextService.CurrentAccount.AccountType == OAMAccountType.PostPaid;
         }
         private Boolean ShowPayNowLink()
         {
             // Only prepaid, postpaid and USN accounts get a pay link; any other account type hides
             // it even when logged in.
-            return HasCurrentLogin() && _contextService.CurrentAccount != null && (_contextService.CurrentAccount.AccountType == OAMAccountType.Prepaid || _contextService.CurrentAccount.AccountType == OAMAccountType.Postpaid || _contextService.CurrentAccount.AccountType == OAMAccountType.USN);
+            return HasCurrentLogin() && _contextService.CurrentAccount != null && (_contextService.CurrentAccount.AccountType == OAMAccountType.PrePaid || _contextService.CurrentAccount.AccountType == OAMAccountType.PostPaid || _contextService.CurrentAccount.AccountType == OAMAccountType.USN);
         }
         private Boolean RecentlyRenewed()
         {
@@ -259,11 +257,11 @@ namespace NorteTra.MobileOAM.Client.ViewModels
         }
         private Boolean HasPrePaidLogin()
         {
-            return _contextService.HasCurrentLogin && _contextService.CurrentAccount.AccountType == OAMAccountType.Prepaid;
+            return _contextService.HasCurrentLogin && _contextService.CurrentAccount.AccountType == OAMAccountType.PrePaid;
         }
         internal Boolean HasReferralsLink () {
            // Referrals are offered only to postpaid accounts with no TOAFNumber.
-           return _contextService.HasCurrentLogin && _contextService.CurrentAccount.AccountType == OAMAccountType.Postpaid && String.IsNullOrEmpty(_contextService.CurrentAccount.TOAFNumber);
+           return _contextService.HasCurrentLogin && _contextService.CurrentAccount.AccountType == OAMAccountType.PostPaid && String.IsNullOrEmpty(_contextService.CurrentAccount.TOAFNumber);
         }
 
         #region Link Updates
@@ -322,7 +320,7 @@ namespace NorteTra.MobileOAM.Client.ViewModels
         {
             if (_contextService.HasCurrentLogin)
             {
-                BillingPaymentInfoLink.Label = _contextService.CurrentAccount.AccountType == OAMAccountType.Prepaid ? BILLPAYINFO_PREPAID_TITLE : BILLPAYINFO_TITLE;
+                BillingPaymentInfoLink.Label = _contextService.CurrentAccount.AccountType == OAMAccountType.PrePaid ? BILLPAYINFO_PREPAID_TITLE : BILLPAYINFO_TITLE;
                 if (_contextService.CurrentAccount.BillingHistory != null && _contextService.CurrentAccount.PaymentHistory != null)
                 {
                     // Both arrays must be non-null to reach here. Index 0 is taken as the latest
@@ -351,7 +349,7 @@ namespace NorteTra.MobileOAM.Client.ViewModels
                         // "not found" rather than showing year 1.
                         if (latestEventDate == DateTime.MinValue)
                         {
-                            BillingPaymentInfoLink.SubText = _contextService.CurrentAccount.AccountType == OAMAccountType.Prepaid ? BILLPAYINFO_PREPAID_NOHISTORY_SUBTEXT : BILLPAYINFO_NOHISTORY_SUBTEXT;
+                            BillingPaymentInfoLink.SubText = _contextService.CurrentAccount.AccountType == OAMAccountType.PrePaid ? BILLPAYINFO_PREPAID_NOHISTORY_SUBTEXT : BILLPAYINFO_NOHISTORY_SUBTEXT;
                         }
                         else
                         {
@@ -360,12 +358,12 @@ namespace NorteTra.MobileOAM.Client.ViewModels
                     }
                     else
                     {
-                        BillingPaymentInfoLink.SubText = _contextService.CurrentAccount.AccountType == OAMAccountType.Prepaid ? BILLPAYINFO_PREPAID_NOHISTORY_SUBTEXT : BILLPAYINFO_NOHISTORY_SUBTEXT;
+                        BillingPaymentInfoLink.SubText = _contextService.CurrentAccount.AccountType == OAMAccountType.PrePaid ? BILLPAYINFO_PREPAID_NOHISTORY_SUBTEXT : BILLPAYINFO_NOHISTORY_SUBTEXT;
                     }
                 }
                 else
                 {
-                    BillingPaymentInfoLink.SubText = _contextService.CurrentAccount.AccountType == OAMAccountType.Prepaid ? BILLPAYINFO_PREPAID_NOHISTORY_SUBTEXT : BILLPAYINFO_NOHISTORY_SUBTEXT;
+                    BillingPaymentInfoLink.SubText = _contextService.CurrentAccount.AccountType == OAMAccountType.PrePaid ? BILLPAYINFO_PREPAID_NOHISTORY_SUBTEXT : BILLPAYINFO_NOHISTORY_SUBTEXT;
                 }
             }
             else
@@ -380,7 +378,7 @@ namespace NorteTra.MobileOAM.Client.ViewModels
             if (_contextService.HasCurrentLogin)
             {
                 OAMAccount account = _contextService.CurrentAccount;
-                if (account.AccountType == OAMAccountType.Postpaid || account.AccountType == OAMAccountType.USN)
+                if (account.AccountType == OAMAccountType.PostPaid || account.AccountType == OAMAccountType.USN)
                 {
                     title = PAYNOW_POST_LABEL;
                     // A postpaid or USN account with no due date shows only the balance, using the
@@ -389,7 +387,7 @@ namespace NorteTra.MobileOAM.Client.ViewModels
                                 ? String.Format(PAYNOW_PRE_SUBTEXT, account.CurrentBalanceDue)
                                 : String.Format(PAYNOW_POST_SUBTEXT, account.CurrentBalanceDue, account.CurrentBalanceDueDate);
                 }
-                else if (account.AccountType == OAMAccountType.Prepaid)
+                else if (account.AccountType == OAMAccountType.PrePaid)
                 {
                     title = PAYNOW_PRE_LABEL;
                     subText = String.Format(PAYNOW_PRE_SUBTEXT, account.CurrentBalanceDue);
@@ -430,7 +428,7 @@ namespace NorteTra.MobileOAM.Client.ViewModels
         {
             // SingleOrDefault throws if more than one subscription has the id
             // "GeneralCommunication".
-            OAMAlertSubscription generalCommunicationSubscription = _contextService.HasCurrentLogin && _contextService.CurrentAccount.AccountType == OAMAccountType.Prepaid && _contextService.CurrentAccount.AlertSubscriptions != null ? _contextService.CurrentAccount.AlertSubscriptions.SingleOrDefault(o => o.Id == "GeneralCommunication") : null;
+            OAMAlertSubscription generalCommunicationSubscription = _contextService.HasCurrentLogin && _contextService.CurrentAccount.AccountType == OAMAccountType.PrePaid && _contextService.CurrentAccount.AlertSubscriptions != null ? _contextService.CurrentAccount.AlertSubscriptions.SingleOrDefault(o => o.Id == "GeneralCommunication") : null;
 
             // "EmailAndSMS" is rewritten for display; any other value is shown as stored. A null
             // SelectedValue would throw here.

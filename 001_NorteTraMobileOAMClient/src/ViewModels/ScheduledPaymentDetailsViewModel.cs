@@ -6,7 +6,6 @@ using NorteTra.MobileOAM.Client.Services;
 using NorteTra.MobileOAM.Data.DAL;
 using NorteTra.MobileOAM.Entity;
 using NorteTra.MobileOAM.Entity.Utility;
-using NorteTra.MobileOAM.Client.RestServices;
 using NorteTra.MobileOAM.Data.Branding;
 using System.Text.RegularExpressions;
 
@@ -340,13 +339,13 @@ namespace NorteTra.MobileOAM.Client.ViewModels
 		{
             switch(_brandingService.CurrentBrand)
             {
-                case OAMBrandType.FCP:
+                case OAMBrandType.CPL:
                     return "CPL";
-                case OAMBrandType.PEC:
+                case OAMBrandType.OBTEZO:
                     return "OBTEZO";
-                case OAMBrandType.FPL:
+                case OAMBrandType.FCP:
                     return "FCP";
-                case OAMBrandType.FL:
+                case OAMBrandType.DER:
                     return "NorteTra";
                 default:
                     return string.Empty;

@@ -587,16 +587,16 @@ namespace NorteTra.MobileOAM.Client.ViewModels
 			// space.
 			switch (_brandingService.CurrentBrand)
 			{
-				case OAMBrandType.Champion:
+				case OAMBrandType.CPL:
 					brand = "CPL";
 					break;
-				case OAMBrandType.Gateway:
+				case OAMBrandType.OBTEZO:
 					brand = "OBTEZO";
 					break;
-				case OAMBrandType.Town:
+				case OAMBrandType.FCP:
 					brand = "FCP";
 					break;
-				case OAMBrandType.Directplc:
+				case OAMBrandType.DER:
 					brand = "NorteTra";
 					break;
 			}

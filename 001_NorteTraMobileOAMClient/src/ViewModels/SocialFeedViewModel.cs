@@ -1,16 +1,13 @@
 using System;
 using System.Linq;
 using System.Windows.Input;
-using NorteTra.MobileOAM.Client.Commands;
 using NorteTra.MobileOAM.Client.FormFields;
 using NorteTra.MobileOAM.Client.Services;
-using NorteTra.MobileOAM.Client.Validators;
 using NorteTra.MobileOAM.Data.DAL;
 using NorteTra.MobileOAM.Client.Navigation;
 using NorteTra.MobileOAM.Entity;
 using System.Collections.Generic;
 using NorteTra.MobileOAM.Entity.Utility;
-using NorteTra.MobileOAM.Client.Exceptions;
 using NorteTra.MobileOAM.Data.Branding;
 
 namespace NorteTra.MobileOAM.Client.ViewModels
@@ -51,7 +48,7 @@ namespace NorteTra.MobileOAM.Client.ViewModels
         {
             // The fetch is asynchronous; results come back through cancelableAction, and the
             // caller passes them to SetSocialFeed.
-            _dataAccess.GetSocialFeed(OAMSocialFeedType.Social, MAX_ITEMS, _brandingService.CurrentBrand, cancelableAction);
+            _dataAccess.GetSocialFeed(OAMSocialFeedType.All, MAX_ITEMS, _brandingService.CurrentBrand, cancelableAction);
         }
 
         internal void SetSocialFeed(OAMSocialFeed[] socialFeed)

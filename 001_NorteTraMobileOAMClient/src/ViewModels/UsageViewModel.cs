@@ -270,7 +270,7 @@ namespace NorteTra.MobileOAM.Client.ViewModels
 
         public bool IsPrepaid()
         {
-            return _contextService.CurrentAccount.AccountType == OAMAccountType.Prepaid;
+            return _contextService.CurrentAccount.AccountType == OAMAccountType.PrePaid;
         }
 
         public bool ShouldShowDailyUsageReminder()

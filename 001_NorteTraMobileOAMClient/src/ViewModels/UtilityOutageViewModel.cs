@@ -1,7 +1,6 @@
 using NorteTra.MobileOAM.Client.FormFields;
 using NorteTra.MobileOAM.Client.Helpers;
 using NorteTra.MobileOAM.Client.Services;
-using NorteTra.MobileOAM.Client.SharedResources;
 using NorteTra.MobileOAM.Data.DAL;
 using NorteTra.MobileOAM.Entity;
 using System;

@@ -141,7 +141,7 @@ namespace NorteTra.MobileOAM.Client.Views
                     _viewService.DismissLoadingDialog(_platformView);
                     // A null message falls back to the default text, but an empty or whitespace
                     // message is shown as it is.
-                    _viewService.ShowConfirmationDialog(_platformView, "Error",  result.Message != null ? result.Message : "There was a problem updating your AutoPay preferences. Please try again later.");
+                    _viewService.ShowConfirmationDialog(_platformView, "Error",  result.Message != null ? result.Message : "There was a problem updating your AutoPay preferences. Please try again later.", ConfirmationAlertButton.OK);
                 }
             });
         }
@@ -169,7 +169,7 @@ namespace NorteTra.MobileOAM.Client.Views
                 }
                 else
                 {
-                    _viewService.ShowConfirmationDialog(_platformView, "Error", result.Message != null ? result.Message : "There was a problem updating your AutoPay preferences. Please try again later.");
+                    _viewService.ShowConfirmationDialog(_platformView, "Error", result.Message != null ? result.Message : "There was a problem updating your AutoPay preferences. Please try again later.", ConfirmationAlertButton.OK);
                 }
             });
         }
@@ -194,7 +194,7 @@ namespace NorteTra.MobileOAM.Client.Views
                 }
                 else
                 {
-                    _viewService.ShowConfirmationDialog(_platformView, "Error", "There was a problem updating your AutoPay amount setting. Please try again later.");
+                    _viewService.ShowConfirmationDialog(_platformView, "Error", "There was a problem updating your AutoPay amount setting. Please try again later.", ConfirmationAlertButton.OK);
                 }
             });
         }

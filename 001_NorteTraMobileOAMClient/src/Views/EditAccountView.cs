@@ -79,7 +79,7 @@ namespace NorteTra.MobileOAM.Client.Views
         /// </summary>
         public void UpdatePhoneNumberFinished( bool result )
         {
-            ViewModel.PhoneField.Highlight = result ? FormFieldHighlight.Done : FormFieldHighlight.Failed;
+            ViewModel.PhoneField.Highlight = result ? FormFieldHighlight.NONE : FormFieldHighlight.ERROR;
 
             if ( result )
             {

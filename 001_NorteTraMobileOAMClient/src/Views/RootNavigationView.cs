@@ -1,7 +1,6 @@
 using NorteTra.MobileOAM.Client.Navigation;
 using NorteTra.MobileOAM.Client.ViewModels;
 using NorteTra.MobileOAM.Client.Services;
-using NorteTra.MobileOAM.Client.Extensions;
 using NorteTra.MobileOAM.Entity;
 using NorteTra.MobileOAM.Entity.Utility;
 

@@ -4,7 +4,6 @@ using NorteTra.MobileOAM.Client.Services;
 using NorteTra.MobileOAM.Client.ViewModels;
 using NorteTra.MobileOAM.Entity;
 using NorteTra.MobileOAM.Entity.Utility;
-using NorteTra.MobileOAM.Client.Extensions;
 
 namespace NorteTra.MobileOAM.Client.Views {
     /// <summary>

@@ -2,7 +2,6 @@ using System;
 using NorteTra.MobileOAM.Client.Navigation;
 using NorteTra.MobileOAM.Client.FormFields;
 using NorteTra.MobileOAM.Client.Services;
-using NorteTra.MobileOAM.Client.Extensions;
 using NorteTra.MobileOAM.Client.ViewModels;
 using NorteTra.MobileOAM.Entity;
 using NorteTra.MobileOAM.Entity.Utility;
