@@ -46,7 +46,7 @@ namespace NorteTra.MobileOAM.Data.Factory
             // With send timeout at 50 seconds, the channel's operation timeout already derives
             // from it.
             binding.SendTimeout = TimeSpan.FromSeconds(TIMEOUT_SECONDS);
-            var endpointAddress = new EndpointAddress(SECURE_ENDPOINT_ADDRESS);
+            var endpointAddress = new EndpointAddress(Address(SECURE_ENDPOINT_ADDRESS));
 
             var client = new SecureServiceClient(binding, endpointAddress);
             // Sets the per-call limit on the channel directly, so each request is bounded at 50
@@ -66,7 +66,7 @@ namespace NorteTra.MobileOAM.Data.Factory
             // Only the receive timeout is raised here. The send timeout stays at the binding
             // default.
             binding.ReceiveTimeout = TimeSpan.FromSeconds(TIMEOUT_SECONDS);
-            var endpointAddress = new EndpointAddress(UTILITY_ENDPOINT_ADDRESS);
+            var endpointAddress = new EndpointAddress(Address(UTILITY_ENDPOINT_ADDRESS));
 
             var client = new UtilityServiceClient(binding, endpointAddress);
             client.InnerChannel.OperationTimeout = TimeSpan.FromSeconds(TIMEOUT_SECONDS);
@@ -84,12 +84,22 @@ namespace NorteTra.MobileOAM.Data.Factory
             // No operation timeout is set on this client, so calls keep the binding's default send
             // limit.
             binding.ReceiveTimeout = TimeSpan.FromSeconds(25);
-            var endpointAddress = new EndpointAddress(PAYMENT_ENDPOINT_ADDRESS);
+            var endpointAddress = new EndpointAddress(Address(PAYMENT_ENDPOINT_ADDRESS));
 
             // Each call builds a new client, and the caller owns it and must close it.
             var client = new PaymentProxyClient(binding, endpointAddress);
 
             return client;
+        }
+
+        /// <summary>
+        /// The setting NORTETRA_SERVICES_URL (e.g. "https://127.0.0.1:5443"), when set, points the
+        /// endpoints at that host, keeping each address's service file name.
+        /// </summary>
+        private static string Address(string constant)
+        {
+            string setting = Environment.GetEnvironmentVariable("NORTETRA_SERVICES_URL");
+            return string.IsNullOrEmpty(setting) ? constant : setting.TrimEnd('/') + constant.Substring(constant.LastIndexOf('/'));
         }
 
         #endregion

@@ -1,0 +1,117 @@
+// Stand-in for Android.Locations: the LocationManager the app asks for fixes. Its providers
+// and the fixes they deliver are set by the host (Android.App.Host.SetLocationProvider and
+// PushLocation); a fix goes to the listeners of its provider and becomes its last known one.
+using System;
+using System.Collections.Generic;
+using System.Linq;
+using Android.App;
+using Android.OS;
+using Android.Runtime;
+
+namespace Android.Locations
+{
+    public enum Availability
+    {
+        OutOfService = 0,
+        TemporarilyUnavailable = 1,
+        Available = 2
+    }
+
+    public interface ILocationListener : IJavaObject
+    {
+        void OnLocationChanged(Location location);
+        void OnProviderDisabled(string provider);
+        void OnProviderEnabled(string provider);
+        void OnStatusChanged(string provider, Availability status, Bundle extras);
+    }
+
+    public class Location : Java.Lang.Object
+    {
+        public Location(string provider)
+        {
+            Provider = provider;
+        }
+
+        public string Provider { get; private set; }
+        public double Latitude { get; set; }
+        public double Longitude { get; set; }
+        public float Accuracy { get; set; }
+
+        /// <summary>
+        /// Milliseconds since 1970 (UTC).
+        /// </summary>
+        public long Time { get; set; }
+    }
+
+    public sealed class LocationManager : Java.Lang.Object
+    {
+        public const string GpsProvider = "gps";
+        public const string NetworkProvider = "network";
+
+        private readonly HashSet<string> _enabled = new HashSet<string> { GpsProvider, NetworkProvider };
+        private readonly Dictionary<string, Location> _lastKnown = new Dictionary<string, Location>();
+        private readonly List<KeyValuePair<string, ILocationListener>> _listeners = new List<KeyValuePair<string, ILocationListener>>();
+
+        internal LocationManager() { }
+
+        public bool IsProviderEnabled(string provider)
+        {
+            return _enabled.Contains(provider);
+        }
+
+        public Location GetLastKnownLocation(string provider)
+        {
+            Location location;
+            return _lastKnown.TryGetValue(provider, out location) ? location : null;
+        }
+
+        public void RequestLocationUpdates(string provider, long minTime, float minDistance, ILocationListener listener)
+        {
+            _listeners.Add(new KeyValuePair<string, ILocationListener>(provider, listener));
+        }
+
+        public void RemoveUpdates(ILocationListener listener)
+        {
+            _listeners.RemoveAll(l => l.Value == listener);
+        }
+
+        internal void SetProviderEnabled(string provider, bool enabled)
+        {
+            if (enabled ? _enabled.Add(provider) : _enabled.Remove(provider))
+            {
+                foreach (var listener in ListenersOf(provider))
+                {
+                    if (enabled)
+                    {
+                        listener.OnProviderEnabled(provider);
+                    }
+                    else
+                    {
+                        listener.OnProviderDisabled(provider);
+                    }
+                }
+            }
+        }
+
+        /// <summary>
+        /// A disabled provider delivers nothing.
+        /// </summary>
+        internal void Deliver(Location location)
+        {
+            if (!IsProviderEnabled(location.Provider))
+            {
+                return;
+            }
+            _lastKnown[location.Provider] = location;
+            foreach (var listener in ListenersOf(location.Provider))
+            {
+                listener.OnLocationChanged(location);
+            }
+        }
+
+        private ILocationListener[] ListenersOf(string provider)
+        {
+            return _listeners.Where(l => l.Key == provider).Select(l => l.Value).ToArray();
+        }
+    }
+}
