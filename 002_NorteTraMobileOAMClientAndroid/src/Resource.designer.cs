@@ -17,8 +17,6 @@ namespace NorteTra.MobileOAM.Client.Android {
 		}
 		
 		public static void UpdateIdValues() {
-			global::SQLite.Resource.String.ApplicationName = global::NorteTra.MobileOAM.Client.Android.Resource.String.ApplicationName;
-			global::SQLite.Resource.String.Hello = global::NorteTra.MobileOAM.Client.Android.Resource.String.Hello;
 		}
 		
 		/// <summary>
@@ -43,6 +41,12 @@ namespace NorteTra.MobileOAM.Client.Android {
 			
 			// aapt resource value: 0x7F040005
 			public const int abc_slide_out_top = 2130968581;
+			
+			// aapt resource value: 0x7F040006
+			public const int right_slide_in = 2130968582;
+			
+			// aapt resource value: 0x7F040007
+			public const int right_slide_out = 2130968583;
 			
 			static Animation() {
 				global::Android.Runtime.ResourceIdManager.UpdateIdValues();
@@ -1180,6 +1184,9 @@ namespace NorteTra.MobileOAM.Client.Android {
 			// aapt resource value: 0x7F0200B1
 			public const int YearToggleSelector = 2130837681;
 			
+			// aapt resource value: 0x7F0200B2
+			public const int pay_monthly_notification_icon = 2130837682;
+			
 			static Drawable() {
 				global::Android.Runtime.ResourceIdManager.UpdateIdValues();
 			}
@@ -1663,6 +1670,9 @@ namespace NorteTra.MobileOAM.Client.Android {
 			
 			// aapt resource value: 0x7F0B0013
 			public const int withText = 2131427347;
+			
+			// aapt resource value: 0x7F0B009D
+			public const int LinkField_ContentContainer = 2131427485;
 			
 			static Id() {
 				global::Android.Runtime.ResourceIdManager.UpdateIdValues();

@@ -10,7 +10,6 @@ using Android.Views;
 using Android.Widget;
 using NorteTra.MobileOAM.Client.Android.Dialogs;
 using NorteTra.MobileOAM.Client.Android.Services;
-using NorteTra.MobileOAM.Client.Entities;
 using NorteTra.MobileOAM.Client.FormFields;
 using NorteTra.MobileOAM.Client.Services;
 using NorteTra.MobileOAM.Client.ViewModels;
@@ -86,8 +85,8 @@ namespace NorteTra.MobileOAM.Client.Android.Activities
             // assets by its branding key.
             if (_baseView == null || _baseView == null)
             {
-                _baseView = (LinearLayout)LayoutInflater.Inflate(Resource.Layout.BaseLayoutRootView, null,false);
-                var titleBar = (LinearLayout)_baseView.FindViewById(Resource.Id.BaseTitleBar);
+                _baseView = (LinearLayout)LayoutInflater.Inflate(Resource.Layout.Base, null,false);
+                var titleBar = (LinearLayout)_baseView.FindViewById(Resource.Id.ActionBar);
                 
                 var brandingService = ClientBootstrapper.ResolveFromContainer<IBrandingService>();
 
@@ -99,10 +98,10 @@ namespace NorteTra.MobileOAM.Client.Android.Activities
             // hidden.
             SetContentView(_baseView);
             
-            _anchorView = (ListView)_baseView.FindViewById(Resource.Id.BaseLayoutAnchorView);
+            _anchorView = (ListView)_baseView.FindViewById(Resource.Id.Anchor);
             _anchorView.DividerHeight = 0;
 
-			_listView = (ListView)_baseView.FindViewById (Resource.Id.BaselayoutListView);
+			_listView = (ListView)_baseView.FindViewById (Resource.Id.List);
             _listView.DividerHeight = 0;
 
             // SetupView must run after _baseView exists, because it finds the sign-out button
@@ -193,15 +192,15 @@ namespace NorteTra.MobileOAM.Client.Android.Activities
         public void SetTitle(string text)
         {
             Title = text;
-            TextView textViewNavigationTitle = (TextView)_baseView.FindViewById (Resource.Id.BaseTitleText);
+            TextView textViewNavigationTitle = (TextView)_baseView.FindViewById (Resource.Id.Title);
             textViewNavigationTitle.SetTypeface (Typeface.CreateFromAsset (Assets, "ConduitITC.ttf"), TypefaceStyle.Normal);
             textViewNavigationTitle.SetText(text, TextView.BufferType.Normal);
-            var titleIconImageView = (ImageView)_baseView.FindViewById(Resource.Id.BaseTitleImageView);
+            var titleIconImageView = (ImageView)_baseView.FindViewById(Resource.Id.ActionBarIcon);
             if (titleIconImageView.Visibility == ViewStates.Visible)
             {
                 titleIconImageView.Visibility = ViewStates.Visible;
             }
-            ImageView logoImage = (ImageView)_baseView.FindViewById (Resource.Id.BaseTitleLogo);
+            ImageView logoImage = (ImageView)_baseView.FindViewById (Resource.Id.TitleLogo);
             logoImage.Visibility = ViewStates.Gone;
         }
 
@@ -211,7 +210,7 @@ namespace NorteTra.MobileOAM.Client.Android.Activities
         private void SetTitleIcon(Type type)
         {
             var imageName = AndroidActionBarIconService.Instance.GetIcon(type); 
-            var titleIconImageView = (ImageView)_baseView.FindViewById(Resource.Id.BaseTitleImageView);
+            var titleIconImageView = (ImageView)_baseView.FindViewById(Resource.Id.ActionBarIcon);
             if (!string.IsNullOrWhiteSpace(imageName))
             {
                 var image = BitmapFactory.DecodeStream(_baseView.Context.Assets.Open(imageName));
@@ -236,15 +235,15 @@ namespace NorteTra.MobileOAM.Client.Android.Activities
             var scaled = new BitmapDrawable(Resources, Bitmap.CreateScaledBitmap(bitmap, 268, 50, true));
             bitmap.Recycle();
             
-            ImageView logoImage = (ImageView)_baseView.FindViewById (Resource.Id.BaseTitleLogo);
+            ImageView logoImage = (ImageView)_baseView.FindViewById (Resource.Id.TitleLogo);
             logoImage.SetImageDrawable(scaled);
             logoImage.SetScaleType(ImageView.ScaleType.FitCenter);
             logoImage.Visibility = ViewStates.Visible;
 
-            TextView textViewNavigationTitle = (TextView)_baseView.FindViewById (Resource.Id.BaseTitleText);
+            TextView textViewNavigationTitle = (TextView)_baseView.FindViewById (Resource.Id.Title);
             textViewNavigationTitle.Visibility = ViewStates.Gone;
 
-            var titleIconImageView = (ImageView)_baseView.FindViewById(Resource.Id.BaseTitleImageView);
+            var titleIconImageView = (ImageView)_baseView.FindViewById(Resource.Id.ActionBarIcon);
             titleIconImageView.Visibility = ViewStates.Gone;
 
         }
@@ -315,7 +314,7 @@ namespace NorteTra.MobileOAM.Client.Android.Activities
             // The empty state set must be added last, because the first matching state is used.
             stateListDrawable.AddState(new int[] {  }, scaledSignOut);
 
-            var signOutButton = (Button)_baseView.FindViewById(Resource.Id.BaseSignOutButton);
+            var signOutButton = (Button)_baseView.FindViewById(Resource.Id.SignOutButton);
             signOutButton.Visibility = _viewModel.ShouldShowSignOutButton() ? ViewStates.Visible : ViewStates.Invisible;
             signOutButton.SetBackgroundDrawable(stateListDrawable);
             signOutButton.SetTypeface(Typeface.CreateFromAsset(Assets, "ConduitITC.ttf"), TypefaceStyle.Normal);
@@ -344,7 +343,7 @@ namespace NorteTra.MobileOAM.Client.Android.Activities
 
         private void RefreshView()
         {
-            var signOutButton = (Button)_baseView.FindViewById(Resource.Id.BaseSignOutButton);
+            var signOutButton = (Button)_baseView.FindViewById(Resource.Id.SignOutButton);
             signOutButton.Visibility = _viewModel.ShouldShowSignOutButton() ? ViewStates.Visible : ViewStates.Invisible;
             signOutButton.SetText(_viewModel.SignOutLabel, TextView.BufferType.Normal);
         }

@@ -31,7 +31,7 @@ namespace NorteTra.MobileOAM.Client.Android.Activities
 			base.OnCreate(bundle);
 
 			// Shows the links as separated rows.
-			UseDividedList(isDivided: true);
+			UseDividedList(useDividers: true);
 		}
 	}
 }

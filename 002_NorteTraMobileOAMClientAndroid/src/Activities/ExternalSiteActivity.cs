@@ -50,8 +50,8 @@ namespace NorteTra.MobileOAM.Client.Android.Activities
             // controls.
             _listView.Visibility = ViewStates.Gone;
 
-            var view = (RelativeLayout)LayoutInflater.Inflate(Resource.Layout.ExternalSiteControls, null);
-            _webView = view.FindViewById<WebView>(Resource.Id.webView);
+            var view = (RelativeLayout)LayoutInflater.Inflate(Resource.Layout.WebView, null);
+            _webView = view.FindViewById<WebView>(Resource.Id.WebViewId);
             _webView.Settings.BuiltInZoomControls = true;
             // DisplayZoomControls exists only from API 11, so older devices keep the on-screen
             // zoom buttons.
@@ -60,10 +60,10 @@ namespace NorteTra.MobileOAM.Client.Android.Activities
                 _webView.Settings.DisplayZoomControls = false;
             }
 
-            var backButton = view.FindViewById<Button>(Resource.Id.goBack);
+            var backButton = view.FindViewById<Button>(Resource.Id.BackButton);
             backButton.Click += (object sender, EventArgs e) => { _webView.GoBack(); };
 
-            var fwdButton = view.FindViewById<Button>(Resource.Id.goForward);
+            var fwdButton = view.FindViewById<Button>(Resource.Id.ForwardButton);
             fwdButton.Click += (object sender, EventArgs e) => { _webView.GoForward(); };
 
             _baseView.AddView(view);
@@ -103,7 +103,7 @@ namespace NorteTra.MobileOAM.Client.Android.Activities
         {
             var iconAssetPath = AndroidActionBarIconService.Instance.GetWebIcon(webItem);
 
-            var iconView = (ImageView)_baseView.FindViewById(Resource.Id.Icon);
+            var iconView = (ImageView)_baseView.FindViewById(Resource.Id.ActionBarIcon);
             // If no icon is found for the title, the icon view is hidden instead of keeping an old
             // image.
             if (!String.IsNullOrWhiteSpace(iconAssetPath))

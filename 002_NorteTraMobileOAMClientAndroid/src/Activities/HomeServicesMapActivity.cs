@@ -89,7 +89,7 @@ namespace NorteTra.MobileOAM.Client.Android.Activities
             // its place.
             _listView.Visibility = ViewStates.Gone;
 
-            View mapsView = base.LayoutInflater.Inflate(Resource.Layout.home_services_map, null, false);
+            View mapsView = base.LayoutInflater.Inflate(Resource.Layout.Map, null, false);
             _baseView.AddView(mapsView);
 
             InitMapFragment();
@@ -157,7 +157,7 @@ namespace NorteTra.MobileOAM.Client.Android.Activities
 
                 _mapFragment = MapFragment.NewInstance(mapOptions);
                 FragmentTransaction fragmentTransaction = FragmentManager.BeginTransaction();
-                fragmentTransaction.Add(Resource.Id.mapFragment, _mapFragment, MAP_TAG);
+                fragmentTransaction.Add(Resource.Id.map, _mapFragment, MAP_TAG);
                 fragmentTransaction.Commit();
             }
         }
@@ -245,7 +245,7 @@ namespace NorteTra.MobileOAM.Client.Android.Activities
 
         private void SetupListButton()
         {
-            var listButton = FindViewById<global::Android.Widget.Button>(Resource.Id.homeServicesListButton);
+            var listButton = FindViewById<global::Android.Widget.Button>(Resource.Id.returnToList);
             listButton.SetBackgroundDrawable(ButtonCell.CreateButtonDrawable(_baseView));
             listButton.SetPadding(3, 3, 3, 3);
             // The list button only closes this screen, which returns to the list screen beneath

@@ -21,7 +21,7 @@ namespace NorteTra.MobileOAM.Client.Android.Activities
 		}
 
 		private EBillActivity(EBillView view)
-            : base(view.ViewModel, new[] { view.ViewModel.InformationTextField, view.ViewModel.TermsOfUseLink, view.ViewModel.SubmitButton })
+            : base(view.ViewModel, new BaseFormField[] { view.ViewModel.InformationTextField, view.ViewModel.TermsOfUseLink, view.ViewModel.SubmitButton })
 		{
 			Title = view.ViewModel.Title;
             view.Register(this);

@@ -21,7 +21,7 @@ namespace NorteTra.MobileOAM.Client.Android.Activities
 		}
 
         private EditAccountActivity(EditAccountView view)
-            : base(view.ViewModel, new [] 
+            : base(view.ViewModel, new FormFields.BaseFormField[]
                 { 
                     view.ViewModel.ContactInfoHeader, 
                     view.ViewModel.EmailField,

@@ -26,7 +26,7 @@ namespace NorteTra.MobileOAM.Client.Android.Activities
 		}
 
         public HomeServicesActivity(HomeServicesView view)
-            : base(view.ViewModel, new[] { view.ViewModel.SearchInformationField, view.ViewModel.SelectionHeader, view.ViewModel.MisterSparkyCheckField, view.ViewModel.BenFranklinCheckField, view.ViewModel.OneHourCheckField, view.ViewModel.SearchField, view.ViewModel.SearchButton, view.ViewModel.SearchLocationButton })
+            : base(view.ViewModel, new FormFields.BaseFormField[] { view.ViewModel.SearchInformationField, view.ViewModel.SelectionHeader, view.ViewModel.MisterSparkyCheckField, view.ViewModel.BenFranklinCheckField, view.ViewModel.OneHourCheckField, view.ViewModel.SearchField, view.ViewModel.SearchButton, view.ViewModel.SearchLocationButton })
 		{
 			_viewModel = view.ViewModel;
 			Title = _viewModel.Title;

@@ -39,7 +39,7 @@ namespace NorteTra.MobileOAM.Client.Android.Activities
         /// the view model gives them.
         /// </summary>
         public HomeServicesResultsActivity(HomeServicesResultsView view)
-            : base(view.ViewModel, new[] { view.ViewModel.MapButton, view.ViewModel.SearchResultsSummaryField }.Concat(view.ViewModel.ResultFields).ToArray())
+            : base(view.ViewModel, new FormFields.BaseFormField[] { view.ViewModel.MapButton, view.ViewModel.SearchResultsSummaryField }.Concat(view.ViewModel.ResultFields).ToArray())
 		{
 			_viewModel = view.ViewModel;
 			Title = _viewModel.Title;

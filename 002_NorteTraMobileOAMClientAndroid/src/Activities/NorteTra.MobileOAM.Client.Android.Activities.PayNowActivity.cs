@@ -28,7 +28,7 @@ namespace NorteTra.MobileOAM.Client.Android.Activities
 		}
 
         public PayNowActivity(PayNowView view)
-            : base(view.ViewModel, new[]
+            : base(view.ViewModel, new FormFields.BaseFormField[]
                 {
                     view.ViewModel.PayNowHeader,
                     view.ViewModel.PayNowInformation,

@@ -34,7 +34,7 @@ namespace NorteTra.MobileOAM.Client.Android.Activities
         }
 
         public PaymentLocationsActivity(PaymentLocationsView view)
-            : base(view.ViewModel, new[] { view.ViewModel.SearchInformationField, view.ViewModel.SearchField, view.ViewModel.SearchButton, view.ViewModel.SearchLocationButton, view.ViewModel.LegendHeader, view.ViewModel.KioskTile, view.ViewModel.StaffedTile })
+            : base(view.ViewModel, new FormFields.BaseFormField[] { view.ViewModel.SearchInformationField, view.ViewModel.SearchField, view.ViewModel.SearchButton, view.ViewModel.SearchLocationButton, view.ViewModel.LegendHeader, view.ViewModel.KioskTile, view.ViewModel.StaffedTile })
         {
             _viewModel = view.ViewModel;
             Title = _viewModel.Title;

@@ -80,7 +80,7 @@ namespace NorteTra.MobileOAM.Client.Android.Activities
             _listView.Visibility = ViewStates.Gone;
 
             // This screen reuses the home-services layout, including its list button id.
-            View mapsView = base.LayoutInflater.Inflate(Resource.Layout.home_services_map, null, false);
+            View mapsView = base.LayoutInflater.Inflate(Resource.Layout.Map, null, false);
             _baseView.AddView(mapsView);
 
             InitMapFragment();
@@ -128,7 +128,7 @@ namespace NorteTra.MobileOAM.Client.Android.Activities
 
                 _mapFragment = MapFragment.NewInstance(mapOptions);
                 FragmentTransaction fragmentTransaction = FragmentManager.BeginTransaction();
-                fragmentTransaction.Add(Resource.Id.mapFragment, _mapFragment, "map");
+                fragmentTransaction.Add(Resource.Id.map, _mapFragment, "map");
                 fragmentTransaction.Commit();
             }
         }
@@ -158,7 +158,7 @@ namespace NorteTra.MobileOAM.Client.Android.Activities
                 var marker = new MarkerOptions()
                                  .SetPosition(_paymentLocationCoordinates[i])
                                  .SetTitle(_paymentLocations[i].StoreName ?? _paymentLocations[i].Address ?? string.Empty)
-                                 .InvokeIcon(_paymentLocations[i].StationType.ToString() == OAMPayStationType.Open.ToString() ? kioskIcon : plIcon)
+                                 .InvokeIcon(_paymentLocations[i].StationType.ToString() == OAMPayStationType.Kiosk.ToString() ? kioskIcon : plIcon)
                                  .SetSnippet(string.Format("{0} - {1} mile{2}", _paymentLocations[i].StationType.ToString(), _paymentLocations[i].Distance, _paymentLocations[i].Distance == 1 ? string.Empty : "s"));
 
                 _map.AddMarker(marker);
@@ -216,7 +216,7 @@ namespace NorteTra.MobileOAM.Client.Android.Activities
 
         private void SetupListButton()
         {
-            var listButton = FindViewById<global::Android.Widget.Button>(Resource.Id.homeServicesListButton);
+            var listButton = FindViewById<global::Android.Widget.Button>(Resource.Id.returnToList);
             listButton.SetBackgroundDrawable(ButtonCell.CreateButtonDrawable(_baseView));
             listButton.SetPadding(3, 3, 3, 3);
             listButton.Click += (sender, e) => Finish();

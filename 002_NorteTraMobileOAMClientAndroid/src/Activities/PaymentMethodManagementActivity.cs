@@ -31,7 +31,7 @@ namespace NorteTra.MobileOAM.Client.Android.Activities
         }
 
         private PaymentMethodManagementActivity(PaymentMethodManagementView view)
-            : base(view.ViewModel, new[] { view.ViewModel.BlockReasonField, view.ViewModel.AddCreditCard, view.ViewModel.AddCheckAccount, view.ViewModel.MessageField }.Concat(view.ViewModel.PaymentMethodFields).ToArray())
+            : base(view.ViewModel, new FormFields.BaseFormField[] { view.ViewModel.BlockReasonField, view.ViewModel.AddCreditCard, view.ViewModel.AddCheckAccount, view.ViewModel.MessageField }.Concat(view.ViewModel.PaymentMethodFields).ToArray())
         {
             _view = view;
             _viewModel = view.ViewModel;
@@ -45,7 +45,7 @@ namespace NorteTra.MobileOAM.Client.Android.Activities
         /// </summary>
         public override void InvalidateWithNewFields()
         {
-            InvalidateWithNewFields(new[] { _view.ViewModel.BlockReasonField, _view.ViewModel.AddCreditCard, _view.ViewModel.AddCheckAccount, _view.ViewModel.MessageField }.Concat(_view.ViewModel.PaymentMethodFields).ToArray());
+            InvalidateWithNewFields(new FormFields.BaseFormField[] { _view.ViewModel.BlockReasonField, _view.ViewModel.AddCreditCard, _view.ViewModel.AddCheckAccount, _view.ViewModel.MessageField }.Concat(_view.ViewModel.PaymentMethodFields).ToArray());
         }
     }   
 }

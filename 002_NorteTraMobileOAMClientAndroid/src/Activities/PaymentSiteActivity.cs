@@ -1,7 +1,6 @@
 using Android.App;
 using Android.Content.PM;
 using Android.Views;
-using NorteTra.MobileOAM.Client.Android.Abstractions;
 using NorteTra.MobileOAM.Client.Android.Dialogs;
 using NorteTra.MobileOAM.Client.Services;
 using NorteTra.MobileOAM.Client.Views;

@@ -7,8 +7,6 @@ using Android.OS;
 using Android.Views;
 using Android.Views.Animations;
 using Android.Widget;
-using NorteTra.MobileOAM.Client.Android.ViewContracts;
-using NorteTra.MobileOAM.Client.Constants;
 using NorteTra.MobileOAM.Client.ViewModels;
 using NorteTra.MobileOAM.Client.Views;
 using NorteTra.MobileOAM.Data.Branding;
@@ -60,7 +58,7 @@ namespace NorteTra.MobileOAM.Client.Android.Activities
         protected override void OnCreate(Bundle bundle)
         {
             base.OnCreate(bundle);
-            _baseView = (RelativeLayout) LayoutInflater.Inflate(Resource.Layout.SplashLayout, null, false);
+            _baseView = (RelativeLayout) LayoutInflater.Inflate(Resource.Layout.Splash, null, false);
             var branding = ClientBootstrapper.ResolveFromContainer<IBrandingService>();
 
             string backgroundFileName = branding.GetBrandedFilePath("PATH_SPLASHBACKGROUND");
@@ -68,7 +66,7 @@ namespace NorteTra.MobileOAM.Client.Android.Activities
             _baseView.SetBackgroundDrawable(home);
             
             SetContentView(_baseView);
-            _logoView = (ImageView)_baseView.FindViewById(Resource.Id.logoImageView);
+            _logoView = (ImageView)_baseView.FindViewById(Resource.Id.imageView);
             
             string logoFileName = branding.GetBrandedFilePath("PATH_SPLASHLOGO");
             var logo = Drawable.CreateFromStream(Assets.Open(logoFileName), logoFileName);
@@ -116,7 +114,7 @@ namespace NorteTra.MobileOAM.Client.Android.Activities
 
             _logoView.StartAnimation(animationSet);
 
-            OverridePendingTransition(Resource.Animation.fade_in, Resource.Animation.fade_out);  
+            OverridePendingTransition(Resource.Drawable.ActivityFadeInAnim, Resource.Drawable.ActivityFadeOutAnim);  
         }
 
         private void animationEnd(object sender, Animation.AnimationEndEventArgs e)

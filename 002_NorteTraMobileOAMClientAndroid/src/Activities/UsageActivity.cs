@@ -156,7 +156,7 @@ namespace NorteTra.MobileOAM.Client.Android.Activities
                                                             String.Format(_detailDailyBodyFormat,
                                                                 datapoint.Amount, datapoint.Cost),
                                                             view.Context,
-                                                            (s, e) => { view.LoadUrl(JAVASCRIPT_PREFIX + _unselectScript); }, Services.ConfirmationAlertButton.OK);
+                                                            (s, e) => { view.LoadUrl(JAVASCRIPT_PREFIX + _unselectScript); }, ConfirmationAlertButton.OK);
                                 }
                                 else
                                 {
@@ -181,7 +181,7 @@ namespace NorteTra.MobileOAM.Client.Android.Activities
                                                                     new Action(action.CancelResultingAction));
                                                                 _viewModel.GetDailyUsageForChart(datapoint.StartDate, datapoint.EndDate, action);
                                                             },
-                                                            delegate(object s, EventArgs e) { view.LoadUrl(JAVASCRIPT_PREFIX + _unselectScript); }, Services.ConfirmationAlertButton.OKAndCancel);
+                                                            delegate(object s, EventArgs e) { view.LoadUrl(JAVASCRIPT_PREFIX + _unselectScript); }, ConfirmationAlertButton.OKCancel);
                                 }
                             }
                             else
@@ -190,7 +190,7 @@ namespace NorteTra.MobileOAM.Client.Android.Activities
                                                         String.Format(_detailBodyFormat,
                                                             datapoint.Amount, datapoint.Cost, datapoint.AverageTemperatureHigh, Environment.NewLine, datapoint.PriorYearAmount),
                                                         view.Context,
-                                                        (s, e) => { view.LoadUrl(JAVASCRIPT_PREFIX + _unselectScript); }, Services.ConfirmationAlertButton.OK);                                
+                                                        (s, e) => { view.LoadUrl(JAVASCRIPT_PREFIX + _unselectScript); }, ConfirmationAlertButton.OK);                                
                             }
                         }));
                     });
@@ -232,11 +232,11 @@ namespace NorteTra.MobileOAM.Client.Android.Activities
                     }
                     else if (dailyUsage != null && !dailyUsage.Any())
                     {
-                        ConfirmationDialog.Show("Error", "You do not have daily usage data to view at this time.", _view.Context, Services.ConfirmationAlertButton.OK);
+                        ConfirmationDialog.Show("Error", "You do not have daily usage data to view at this time.", _view.Context, ConfirmationAlertButton.OK);
                     }
                     else
                     {
-                        ConfirmationDialog.Show("Error", "Daily usage could not be accessed at this time.", _view.Context, Services.ConfirmationAlertButton.OK);
+                        ConfirmationDialog.Show("Error", "Daily usage could not be accessed at this time.", _view.Context, ConfirmationAlertButton.OK);
                     }
                 }));
             }
@@ -280,7 +280,7 @@ namespace NorteTra.MobileOAM.Client.Android.Activities
 
             // Only inflated here; OnResume attaches it to _baseView.
             _layout = (RelativeLayout)this.LayoutInflater.Inflate(Resource.Layout.Usage, null, false);                        
-            _webView = _layout.FindViewById<WebView>(Resource.Id.webView);
+            _webView = _layout.FindViewById<WebView>(Resource.Id.WebViewId);
             // The client is set before LoadUrl so its OnPageFinished sees this page load.
             _webView.SetWebViewClient(new UsageWebViewClient(this.Resources.DisplayMetrics.Density, _viewModel, this));
             _webView.ViewTreeObserver.AddOnGlobalLayoutListener(new ViewLayoutListener(_webView, this.Resources.DisplayMetrics.Density));
@@ -303,7 +303,7 @@ namespace NorteTra.MobileOAM.Client.Android.Activities
             base.OnResume();
             // If utilityTopFrame is found, _layout is still attached from an earlier pass. It is
             // detached so the AddView below does not give it a second parent.
-            if (_baseView.FindViewById(Resource.Id.utilityTopFrame) != null)
+            if (_baseView.FindViewById(Resource.Id.Usage) != null)
             {
                 _baseView.RemoveView(_layout);
             }
@@ -311,14 +311,14 @@ namespace NorteTra.MobileOAM.Client.Android.Activities
             // Daily mode hides the month controls and shows a monthly/daily switch.
             if (_viewModel.IsDailyUsageSelected)
             {
-                _layout.FindViewById<ToggleButton>(Resource.Id.priorYearToggle).Visibility = ViewStates.Gone;
-                _layout.FindViewById<ToggleButton>(Resource.Id.temperatureToggle).Visibility = ViewStates.Gone;
-                _layout.FindViewById<RelativeLayout>(Resource.Id.MonthGroup).Visibility = ViewStates.Gone;
-                _layout.FindViewById<RadioButton>(Resource.Id.twelve_month_radio).Visibility = ViewStates.Gone;
-                _layout.FindViewById<RadioButton>(Resource.Id.six_month_radio).Visibility = ViewStates.Gone;
+                _layout.FindViewById<ToggleButton>(Resource.Id.PriorYearToggle).Visibility = ViewStates.Gone;
+                _layout.FindViewById<ToggleButton>(Resource.Id.TemperatureToggle).Visibility = ViewStates.Gone;
+                _layout.FindViewById<RelativeLayout>(Resource.Id.UsageMonthLayout).Visibility = ViewStates.Gone;
+                _layout.FindViewById<RadioButton>(Resource.Id.UsageMonth12).Visibility = ViewStates.Gone;
+                _layout.FindViewById<RadioButton>(Resource.Id.UsageMonth6).Visibility = ViewStates.Gone;
 
-                var toggleMonthlyView = _layout.FindViewById<ToggleButton>(Resource.Id.toggleMonthlyView);
-                var toggleDailyView = _layout.FindViewById<ToggleButton>(Resource.Id.toggleDailyView);
+                var toggleMonthlyView = _layout.FindViewById<ToggleButton>(Resource.Id.MonthlyViewToggle);
+                var toggleDailyView = _layout.FindViewById<ToggleButton>(Resource.Id.DailyViewToggle);
                 const string DAILY_USAGE = "Daily Usage";
                 // Shows the current month key, or "Daily Usage" when the key is blank.
                 toggleDailyView.TextOn = !string.IsNullOrWhiteSpace(_viewModel.CurrentMonthYearKey) ? _viewModel.CurrentMonthYearKey : DAILY_USAGE;
@@ -342,11 +342,11 @@ namespace NorteTra.MobileOAM.Client.Android.Activities
             }
             else
             {
-                _layout.FindViewById<ToggleButton>(Resource.Id.toggleMonthlyView).Visibility = ViewStates.Gone;
-                _layout.FindViewById<ToggleButton>(Resource.Id.toggleDailyView).Visibility = ViewStates.Gone;
+                _layout.FindViewById<ToggleButton>(Resource.Id.MonthlyViewToggle).Visibility = ViewStates.Gone;
+                _layout.FindViewById<ToggleButton>(Resource.Id.DailyViewToggle).Visibility = ViewStates.Gone;
 
-                var togglePrior = _layout.FindViewById<ToggleButton>(Resource.Id.priorYearToggle);
-                var toggleTemp = _layout.FindViewById<ToggleButton>(Resource.Id.temperatureToggle);
+                var togglePrior = _layout.FindViewById<ToggleButton>(Resource.Id.PriorYearToggle);
+                var toggleTemp = _layout.FindViewById<ToggleButton>(Resource.Id.TemperatureToggle);
                 if (_viewModel.ShouldShowPriorToggle())
                 {
                     togglePrior.Checked = false;
@@ -404,20 +404,20 @@ namespace NorteTra.MobileOAM.Client.Android.Activities
 
                 if (!_viewModel.ShouldShowMonthRadioGroup())
                 {
-                    _layout.FindViewById<RelativeLayout>(Resource.Id.MonthGroup).Visibility = ViewStates.Gone;
+                    _layout.FindViewById<RelativeLayout>(Resource.Id.UsageMonthLayout).Visibility = ViewStates.Gone;
                 }
 
                 if (!_viewModel.ShouldShow12MonthRadio())
                 {
-                    _layout.FindViewById<RadioButton>(Resource.Id.twelve_month_radio).Visibility = ViewStates.Gone;
+                    _layout.FindViewById<RadioButton>(Resource.Id.UsageMonth12).Visibility = ViewStates.Gone;
                 }
 
                 if (!_viewModel.ShouldShow6MonthRadio())
                 {
-                    _layout.FindViewById<RadioButton>(Resource.Id.six_month_radio).Visibility = ViewStates.Gone;
+                    _layout.FindViewById<RadioButton>(Resource.Id.UsageMonth6).Visibility = ViewStates.Gone;
                 }
 
-                var radioGroup = _layout.FindViewById<RadioGroup>(Resource.Id.radio_group);
+                var radioGroup = _layout.FindViewById<RadioGroup>(Resource.Id.UsageMonthRadio);
 
                 radioGroup.CheckedChange +=
                     (s, e) =>
@@ -427,14 +427,14 @@ namespace NorteTra.MobileOAM.Client.Android.Activities
                             // script.
                             switch (e.CheckedId)
                             {
-                                case Resource.Id.twelve_month_radio:
+                                case Resource.Id.UsageMonth12:
                                 default:
                                     monthsScript = _viewModel.UsageScript12;
                                     break;
-                                case Resource.Id.six_month_radio:
+                                case Resource.Id.UsageMonth6:
                                     monthsScript = _viewModel.UsageScript6;
                                     break;
-                                case Resource.Id.three_month_radio:
+                                case Resource.Id.UsageMonth3:
                                     monthsScript = _viewModel.UsageScript3;
                                     break;
                             }
@@ -460,7 +460,7 @@ namespace NorteTra.MobileOAM.Client.Android.Activities
                     {
                         // Hides the hint through the view model.
                         _viewModel.HideDailyUsageReminder();
-                    }), ConfirmationAlertButton.Cancel);
+                    }), ConfirmationAlertButton.ViewDailyCancel);
             }
         }
     }

@@ -2,7 +2,6 @@ using Android.App;
 using Android.Content;
 using Android.Content.PM;
 using Android.Runtime;
-using NorteTra.MobileOAM.Client.ViewModels.Observer;
 using NorteTra.MobileOAM.Client.Views;
 
 namespace NorteTra.MobileOAM.Client.Android.Activities

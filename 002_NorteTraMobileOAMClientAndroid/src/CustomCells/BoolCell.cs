@@ -1,5 +1,4 @@
 using System;
-using NorteTra.MobileOAM.Client.Android.Adapters;
 using NorteTra.MobileOAM.Client.FormFields;
 using NorteTra.MobileOAM.Data.Branding;
 using Android.Views;
@@ -24,7 +23,7 @@ namespace NorteTra.MobileOAM.Client.Android.CustomCells {
                 throw new Exception ("Unexpected field type in BoolCell construction.");
             }
 
-            var checkBox = view.FindViewById<CheckBox> (Resource.Id.CheckBoxField);
+            var checkBox = view.FindViewById<CheckBox> (Resource.Id.BoolCellCheckBox);
 
             // now override the general style of the checkBox
             var brandingService = ClientBootstrapper.ResolveFromContainer<IBrandingService> (); 
@@ -50,8 +49,8 @@ namespace NorteTra.MobileOAM.Client.Android.CustomCells {
             var stateDrawable = new StateListDrawable ();
             // The negated attribute matches "not checked"; the two states are exclusive, so the
             // order of the two AddState calls does not matter here.
-            stateDrawable.AddState (new int[] { - Android.Resource.Attribute.StateChecked }, uncheckedDrawable);
-            stateDrawable.AddState (new int[] { Android.Resource.Attribute.StateChecked }, checkedDrawable);
+            stateDrawable.AddState (new int[] { - global::Android.Resource.Attribute.StateChecked }, uncheckedDrawable);
+            stateDrawable.AddState (new int[] { global::Android.Resource.Attribute.StateChecked }, checkedDrawable);
             checkBox.SetButtonDrawable (stateDrawable);
             // On SDK 16 and lower the label is moved right by hand so it does not overlap the
             // replaced button image.
@@ -75,8 +74,8 @@ namespace NorteTra.MobileOAM.Client.Android.CustomCells {
             checkBox.CheckedChange += CheckBox_CheckedChange;
 
             // apply highlight background if needed
-            if (_field.Highlight == FormFieldHighlight.Highlight) {
-                var linearLayout = view.FindViewById<LinearLayout> (Resource.Id.CheckBoxContainer);
+            if (_field.Highlight == FormFieldHighlight.HEADER) {
+                var linearLayout = view.FindViewById<LinearLayout> (Resource.Id.BoolCellViewId);
 				var underlinePath = brandingService.GetBrandedFilePath("PATH_HEADERUNDERLINE");
 				// The asset stream is opened on each construction, including when a row view is
 				// reused.
@@ -91,7 +90,7 @@ namespace NorteTra.MobileOAM.Client.Android.CustomCells {
 
         public View View { get; private set; }
 
-        public void OnCellSelection (Android.Widget.ListView fromListView)
+        public void OnCellSelection (global::Android.Widget.ListView fromListView)
         {
 			
         }
@@ -102,7 +101,7 @@ namespace NorteTra.MobileOAM.Client.Android.CustomCells {
         /// </summary>
         public void UnsubscribeEvents ()
         {
-            var checkBox = View.FindViewById<CheckBox> (Resource.Id.CheckBoxField);
+            var checkBox = View.FindViewById<CheckBox> (Resource.Id.BoolCellCheckBox);
             checkBox.CheckedChange -= CheckBox_CheckedChange;
         }
 

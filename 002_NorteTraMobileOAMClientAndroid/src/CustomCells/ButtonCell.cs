@@ -1,5 +1,4 @@
 using System;
-using NorteTra.MobileOAM.Client.Android.Adapters;
 using NorteTra.MobileOAM.Client.FormFields;
 using NorteTra.MobileOAM.Data.Branding;
 using Android.Views;
@@ -22,7 +21,7 @@ namespace NorteTra.MobileOAM.Client.Android.CustomCells
 				throw new Exception ("Unexpected field type in ButtonCell construction.");
 			}
 
-			var button = view.FindViewById<Button> (Resource.Id.ButtonField);
+			var button = view.FindViewById<Button> (Resource.Id.ButtonCellButton);
 			button.SetBackgroundDrawable (CreateButtonDrawable (view));
 			button.SetPadding (3, 3, 3, 3);
 			button.SetTypeface(Typeface.SansSerif, TypefaceStyle.Bold);
@@ -51,8 +50,8 @@ namespace NorteTra.MobileOAM.Client.Android.CustomCells
 			var stateDrawable = new StateListDrawable ();
 			// Pressed and selected share one image; the empty state set matches everything, so it
 			// must stay last or it would hide the others.
-			stateDrawable.AddState (new int[] { Android.Resource.Attribute.StatePressed }, pressedBg);
-			stateDrawable.AddState (new int[] { Android.Resource.Attribute.StateSelected }, pressedBg);
+			stateDrawable.AddState (new int[] { global::Android.Resource.Attribute.StatePressed }, pressedBg);
+			stateDrawable.AddState (new int[] { global::Android.Resource.Attribute.StateSelected }, pressedBg);
 			stateDrawable.AddState (new int[] { }, defaultBg);
 
 			return stateDrawable;
@@ -64,7 +63,7 @@ namespace NorteTra.MobileOAM.Client.Android.CustomCells
 
 		public View View { get; private set; }
 
-		public void OnCellSelection (Android.Widget.ListView fromListView)
+		public void OnCellSelection (global::Android.Widget.ListView fromListView)
 		{
 		}
 
@@ -73,7 +72,7 @@ namespace NorteTra.MobileOAM.Client.Android.CustomCells
 		/// </summary>
 		public void UnsubscribeEvents ()
 		{
-			var checkBox = View.FindViewById<Button> (Resource.Id.ButtonField);
+			var checkBox = View.FindViewById<Button> (Resource.Id.ButtonCellButton);
 			checkBox.Click -= Button_Click;
 		}
 

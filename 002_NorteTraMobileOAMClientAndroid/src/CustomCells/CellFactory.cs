@@ -1,7 +1,6 @@
 using System;
 using System.Collections.Generic;
 using System.Linq;
-using NorteTra.MobileOAM.Client.Android.Adapters;
 using NorteTra.MobileOAM.Client.FormFields;
 using NorteTra.MobileOAM.Data.Branding;
 using NorteTra.MobileOAM.Client.Android.Dialogs;
@@ -27,38 +26,38 @@ namespace NorteTra.MobileOAM.Client.Android.CustomCells
         {
             //Create the resource map
             _cellResourceIdMap = new Dictionary<Type,int> () {
-                {typeof(FormFieldBool), Resource.Id.CheckBoxContainer},
-                {typeof(FormFieldButton), Resource.Id.ButtonField_Container},
-                {typeof(FormFieldCheck), Resource.Id.checkCell_Container},
-                {typeof(FormFieldDate), Resource.Id.DateField_Container},
-                {typeof(FormFieldInformation), Resource.Id.InformationCell_Container},
-                {typeof(FormFieldHTML), Resource.Id.HTMLCell_Container},
-                {typeof(FormFieldInfoTile), Resource.Id.InfoTileCell_Container},
-                {typeof(FormFieldInteger), Resource.Id.IntegerField_Container},
-                {typeof(FormFieldLink), Resource.Id.LinkCell_Container},
-                {typeof(FormFieldAppLink), Resource.Id.LinkCell_Container},
-                {typeof(FormFieldMoney), Resource.Id.MoneyField_Container},
-                {typeof(FormFieldText), Resource.Id.TextField_Container},
-                {typeof(FormFieldPicker), Resource.Id.PickerCell_Container},
-                {typeof(FormFieldTotal), Resource.Id.TotalCell_Container}
+                {typeof(FormFieldBool), Resource.Id.BoolCellViewId},
+                {typeof(FormFieldButton), Resource.Id.ButtonCellViewId},
+                {typeof(FormFieldCheck), Resource.Id.CheckCellViewId},
+                {typeof(FormFieldDate), Resource.Id.DateCellViewId},
+                {typeof(FormFieldInformation), Resource.Id.InformationCellViewId},
+                {typeof(FormFieldHTML), Resource.Id.HTMLCellViewId},
+                {typeof(FormFieldInfoTile), Resource.Id.InfoTileCellViewId},
+                {typeof(FormFieldInteger), Resource.Id.IntegerCellViewId},
+                {typeof(FormFieldLink), Resource.Id.LinkCellViewId},
+                {typeof(FormFieldAppLink), Resource.Id.LinkCellViewId},
+                {typeof(FormFieldMoney), Resource.Id.MoneyCellViewId},
+                {typeof(FormFieldText), Resource.Id.TextCellViewId},
+                {typeof(FormFieldPicker), Resource.Id.PickerDialogCellViewId},
+                {typeof(FormFieldTotal), Resource.Id.TotalCellViewId}
             };
             
             //Create the layout map
             _cellLayoutIdMap = new Dictionary<Type,int> {
-                {typeof(FormFieldBool), Resource.Layout.cell_custom_layout_formfieldbool},
-                {typeof(FormFieldButton), Resource.Layout.cell_custom_layout_formfieldbutton},
-                {typeof(FormFieldCheck), Resource.Layout.cell_custom_layout_formfieldcheck},
-                {typeof(FormFieldDate), Resource.Layout.cell_custom_layout_formfielddate},
-                {typeof(FormFieldInformation), Resource.Layout.cell_custom_layout_formfieldinformation},
-                {typeof(FormFieldHTML), Resource.Layout.cell_custom_layout_formfieldhtml},
-                {typeof(FormFieldInfoTile), Resource.Layout.cell_custom_layout_formfieldinfotile},
-                {typeof(FormFieldInteger), Resource.Layout.cell_custom_layout_formfieldinteger},
-                {typeof(FormFieldLink), Resource.Layout.cell_custom_layout_formfieldlink},
-                {typeof(FormFieldAppLink), Resource.Layout.cell_custom_layout_formfieldlink},
-                {typeof(FormFieldMoney), Resource.Layout.cell_custom_layout_formfieldmoney},
-                {typeof(FormFieldText), Resource.Layout.cell_custom_layout_formfieldtext},
-                {typeof(FormFieldPicker), Resource.Layout.cell_custom_layout_formfieldpicker},
-                {typeof(FormFieldTotal), Resource.Layout.cell_custom_layout_formfieldtotal}
+                {typeof(FormFieldBool), Resource.Layout.BoolCell},
+                {typeof(FormFieldButton), Resource.Layout.ButtonCell},
+                {typeof(FormFieldCheck), Resource.Layout.CheckCell},
+                {typeof(FormFieldDate), Resource.Layout.DateCell},
+                {typeof(FormFieldInformation), Resource.Layout.InformationCell},
+                {typeof(FormFieldHTML), Resource.Layout.HTMLCell},
+                {typeof(FormFieldInfoTile), Resource.Layout.InfoTileCell},
+                {typeof(FormFieldInteger), Resource.Layout.IntegerCell},
+                {typeof(FormFieldLink), Resource.Layout.LinkCell},
+                {typeof(FormFieldAppLink), Resource.Layout.LinkCell},
+                {typeof(FormFieldMoney), Resource.Layout.MoneyCell},
+                {typeof(FormFieldText), Resource.Layout.TextCell},
+                {typeof(FormFieldPicker), Resource.Layout.PickerDialogCell},
+                {typeof(FormFieldTotal), Resource.Layout.TotalCell}
             };
             
             //Create the class map

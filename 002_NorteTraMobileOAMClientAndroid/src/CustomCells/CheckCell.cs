@@ -1,5 +1,4 @@
 using System;
-using NorteTra.MobileOAM.Client.Android.Adapters;
 using NorteTra.MobileOAM.Client.FormFields;
 using NorteTra.MobileOAM.Client.Services;
 using NorteTra.MobileOAM.Data.Branding;
@@ -25,11 +24,11 @@ namespace NorteTra.MobileOAM.Client.Android.CustomCells {
             } else {
                 throw new Exception ("Unexpected field type in CheckCell construction.");
             }
-            var checkBox = view.FindViewById<ToggleButton> (Resource.Id.checkCell_CheckButton);
-            var subtext = view.FindViewById<TextView> (Resource.Id.checkCell_SubText);
-            var subtextWithImage = view.FindViewById<TextView> (Resource.Id.checkCell_SubTextImage);
-            var checkCell_Container = view.FindViewById<LinearLayout> (Resource.Id.checkCell_Container);
-            var checkCell_Image = view.FindViewById<ImageView> (Resource.Id.checkCell_Image);
+            var checkBox = view.FindViewById<ToggleButton> (Resource.Id.CheckCellToggleButton);
+            var subtext = view.FindViewById<TextView> (Resource.Id.CheckCellLabel);
+            var subtextWithImage = view.FindViewById<TextView> (Resource.Id.CheckCellSubtext);
+            var checkCell_Container = view.FindViewById<LinearLayout> (Resource.Id.CheckCellViewId);
+            var checkCell_Image = view.FindViewById<ImageView> (Resource.Id.CheckCellIcon);
 
             // now override the general style of the checkBox
             var brandingService = ClientBootstrapper.ResolveFromContainer<IBrandingService> ();
@@ -37,9 +36,9 @@ namespace NorteTra.MobileOAM.Client.Android.CustomCells {
             var checkBgPath = brandingService.GetBrandedFilePath ("PATH_PRIMARYICON_BORDERCHECK");
             var drawable = new StateListDrawable ();
             // The same cached branded bitmaps as BoolCell, but unscaled.
-            drawable.AddState (new int[] { - Android.Resource.Attribute.StateChecked }, 
+            drawable.AddState (new int[] { - global::Android.Resource.Attribute.StateChecked }, 
                 new BitmapDrawable (CellFactory.CopyBitmapAndApplyBrandColor (view, uncheckBgPath)));
-            drawable.AddState (new int[] { Android.Resource.Attribute.StateChecked }, 
+            drawable.AddState (new int[] { global::Android.Resource.Attribute.StateChecked }, 
                 new BitmapDrawable (CellFactory.CopyBitmapAndApplyBrandColor (view, checkBgPath)));
             checkBox.SetBackgroundDrawable (drawable);
 
@@ -81,7 +80,7 @@ namespace NorteTra.MobileOAM.Client.Android.CustomCells {
 
         public View View { get; private set; }
 
-        public void OnCellSelection (Android.Widget.ListView fromListView)
+        public void OnCellSelection (global::Android.Widget.ListView fromListView)
         {
 			
         }
@@ -91,7 +90,7 @@ namespace NorteTra.MobileOAM.Client.Android.CustomCells {
         /// </summary>
         public void UnsubscribeEvents ()
         {
-            var checkCell_Container = View.FindViewById<LinearLayout> (Resource.Id.checkCell_Container);
+            var checkCell_Container = View.FindViewById<LinearLayout> (Resource.Id.CheckCellViewId);
             checkCell_Container.Click -= Check_Click;
         }
 
@@ -107,7 +106,7 @@ namespace NorteTra.MobileOAM.Client.Android.CustomCells {
         /// </summary>
         private void Check_Click (object sender, EventArgs e)
         {
-            var checkBox = View.FindViewById<ToggleButton> (Resource.Id.checkCell_CheckButton);
+            var checkBox = View.FindViewById<ToggleButton> (Resource.Id.CheckCellToggleButton);
             _field.IsSelected = !_field.IsSelected;
             checkBox.Checked = _field.IsSelected;
         }

@@ -30,9 +30,9 @@ namespace NorteTra.MobileOAM.Client.Android.CustomCells
                 throw new System.Exception("Unexpected field type in DateCell construction.");
             }
 
-            var label = view.FindViewById<TextView>(Resource.Id.DateField_Label);
-            var dateDisplay = view.FindViewById<TextView>(Resource.Id.DateField_DateDisplay);
-            var container = view.FindViewById<LinearLayout>(Resource.Id.DateField_Container);
+            var label = view.FindViewById<TextView>(Resource.Id.DateCellLabel);
+            var dateDisplay = view.FindViewById<TextView>(Resource.Id.DateCellValue);
+            var container = view.FindViewById<LinearLayout>(Resource.Id.DateCellViewId);
 
 
             label.SetTypeface(Typeface.SansSerif, TypefaceStyle.Normal);
@@ -69,22 +69,22 @@ namespace NorteTra.MobileOAM.Client.Android.CustomCells
         {
             // Takes off the same handler the constructor added, so a recycled view does not fire
             // into an old cell.
-            var field = View.FindViewById<LinearLayout>(Resource.Id.DateField_Container);
+            var field = View.FindViewById<LinearLayout>(Resource.Id.DateCellViewId);
             field.Click -= Date_Click;
         }
 
         public void UpdateCell()
         {
             // Highlights the inner text container, not the clickable outer container.
-            var container = View.FindViewById<LinearLayout>(Resource.Id.DateField_TextContainer);
+            var container = View.FindViewById<LinearLayout>(Resource.Id.DateCellContent);
 
-            if (_field.Highlight == FormFieldHighlight.Warning)
+            if (_field.Highlight == FormFieldHighlight.ERROR)
             {
-                container.SetBackgroundResource(Resource.Drawable.text_field_background_error);
+                container.SetBackgroundResource(Resource.Drawable.edittexterror);
             }
             else
             {
-                container.SetBackgroundResource(Resource.Drawable.text_field_background);
+                container.SetBackgroundResource(Resource.Drawable.edittextdefault);
             }
         }
 
@@ -138,7 +138,7 @@ namespace NorteTra.MobileOAM.Client.Android.CustomCells
             {
                 DatePicker dp = sender as DatePicker;
 
-                var dateDisplay = View.FindViewById<TextView>(Resource.Id.DateField_DateDisplay);
+                var dateDisplay = View.FindViewById<TextView>(Resource.Id.DateCellValue);
 
                 var dateToDisplay = _field.HideDay
                                         ? String.Format("{0:M/yyyy}", e.Date)

@@ -1,5 +1,4 @@
 using System;
-using NorteTra.MobileOAM.Client.Android.Adapters;
 using NorteTra.MobileOAM.Client.FormFields;
 using NorteTra.MobileOAM.Client.Android.Dialogs;
 using NorteTra.MobileOAM.Client.Services;
@@ -30,9 +29,9 @@ namespace NorteTra.MobileOAM.Client.Android.CustomCells {
 				throw new Exception ("Unexpected field type in LinkCell construction.");
 			}
 
-			var linkCell_Text = view.FindViewById<TextView> (Resource.Id.LinkCell_Text);
-			var linkCell_Subtext = view.FindViewById<TextView> (Resource.Id.LinkCell_SubText);
-			var linkCell_Image = view.FindViewById<ImageView> (Resource.Id.LinkCell_Image);
+			var linkCell_Text = view.FindViewById<TextView> (Resource.Id.LinkCellLabel);
+			var linkCell_Subtext = view.FindViewById<TextView> (Resource.Id.LinkCellSubtext);
+			var linkCell_Image = view.FindViewById<ImageView> (Resource.Id.LinkCellIcon);
 
 
 			// Set label 
@@ -80,7 +79,7 @@ namespace NorteTra.MobileOAM.Client.Android.CustomCells {
 		/// Reached through OnCellSelection, not through a click handler, so UnsubscribeEvents has
 		/// nothing to remove.
 		/// </summary>
-		public void OnCellSelection (Android.Widget.ListView fromListView) {
+		public void OnCellSelection (global::Android.Widget.ListView fromListView) {
 			try
 			{
 				string launchURI = _formField.Link.LaunchUrl;
@@ -96,7 +95,7 @@ namespace NorteTra.MobileOAM.Client.Android.CustomCells {
 				//Without a store URL, open the launch URI directly
 				if(string.IsNullOrWhiteSpace(_formField.Link.StoreUrl))
 				{		
-					Intent intent = new Intent (Intent.ActionView, Android.Net.Uri.Parse (launchURI));
+					Intent intent = new Intent (Intent.ActionView, global::Android.Net.Uri.Parse (launchURI));
 					View.Context.StartActivity (intent);
 				}
 				else
@@ -104,14 +103,14 @@ namespace NorteTra.MobileOAM.Client.Android.CustomCells {
 				    //Start OPower App	
 				    var uri = Intent.ActionView;
 				    var intent = new Intent(uri);
-				    intent.SetData(Android.Net.Uri.Parse("opowerthermostat://opower.com/"));
+				    intent.SetData(global::Android.Net.Uri.Parse("opowerthermostat://opower.com/"));
 				    View.Context.StartActivity(intent);
 				}
 			}
 			catch(Exception ex)
 			{
 				//Create dialog options for Missing App
-				ConfirmationDialog.Show ("Missing App", "This feature requires a third party application. Would you like to install?", View.Context, DoNavigation, ConfirmationAlertButton.YesNo);
+				ConfirmationDialog.Show ("Missing App", "This feature requires a third party application. Would you like to install?", View.Context, DoNavigation, ConfirmationAlertButton.OKCancel);
 			} 
 		}
 
@@ -132,7 +131,7 @@ namespace NorteTra.MobileOAM.Client.Android.CustomCells {
 		{
 			var uri = Intent.ActionView;	
 			var intent = new Intent(uri);
-			intent.SetData(Android.Net.Uri.Parse(_formField.Link.StoreUrl));
+			intent.SetData(global::Android.Net.Uri.Parse(_formField.Link.StoreUrl));
 			View.Context.StartActivity(intent);	
 		}
 

@@ -1,6 +1,5 @@
 using System;
 using System.IO.IsolatedStorage;
-using NorteTra.MobileOAM.Client.Android.Adapters;
 using NorteTra.MobileOAM.Client.FormFields;
 using Android.Views;
 using Android.Widget;
@@ -23,8 +22,8 @@ namespace NorteTra.MobileOAM.Client.Android.CustomCells
 				throw new Exception ("Unexpected field type in HTMLCell construction.");
 			}
 			
-			var header = view.FindViewById<TextView> (Resource.Id.HTMLCell_HeaderText);
-			var body = view.FindViewById<TextView> (Resource.Id.HTMLCell_SubText);
+			var header = view.FindViewById<TextView> (Resource.Id.HTMLCellLabel);
+			var body = view.FindViewById<TextView> (Resource.Id.HTMLCellContent);
 
 			// set text
 			header.SetTypeface(Typeface.SansSerif, TypefaceStyle.Normal);
@@ -39,7 +38,7 @@ namespace NorteTra.MobileOAM.Client.Android.CustomCells
 
 		#region ICustomCell implementation
 		public View View { get; private set; }
-		public void OnCellSelection (Android.Widget.ListView fromListView) {
+		public void OnCellSelection (global::Android.Widget.ListView fromListView) {
 		}
 		public void UnsubscribeEvents () {
 		}

@@ -31,9 +31,9 @@ namespace NorteTra.MobileOAM.Client.Android.CustomCells
                 throw new System.Exception("Unexpected field type in InfoTileCell construction.");
             }
 
-            var bigLabel = view.FindViewById<TextView>(Resource.Id.InfoTile_BigLabel);
-            var littleLabel = view.FindViewById<TextView>(Resource.Id.InfoTile_LittleLabel);
-            var image = view.FindViewById<ImageView>(Resource.Id.InfoTile_Image);
+            var bigLabel = view.FindViewById<TextView>(Resource.Id.InfoTileCellLabel);
+            var littleLabel = view.FindViewById<TextView>(Resource.Id.InfoTileCellSubtext);
+            var image = view.FindViewById<ImageView>(Resource.Id.InfoTileCellIcon);
 
             bigLabel.SetTypeface(Typeface.SansSerif, TypefaceStyle.Normal);
             bigLabel.SetText(_field.Label, TextView.BufferType.Normal);

@@ -28,13 +28,13 @@ namespace NorteTra.MobileOAM.Client.Android.CustomCells
                 throw new System.Exception("Unexpected field type in InformationCell construction.");
             }
 
-            var label = view.FindViewById<TextView>(Resource.Id.Information_Label);
-            var header = view.FindViewById<TextView>(Resource.Id.Information_HeaderLabel);
-            var image = view.FindViewById<ImageView>(Resource.Id.Information_Image);
+            var label = view.FindViewById<TextView>(Resource.Id.InformationCellText);
+            var header = view.FindViewById<TextView>(Resource.Id.InformationCellHeader);
+            var image = view.FindViewById<ImageView>(Resource.Id.InformationCellImage);
 
             // Header rows resolve the branding service to get the underline asset and the tertiary
             // text colour.
-            if (_field.Highlight == FormFieldHighlight.Header)
+            if (_field.Highlight == FormFieldHighlight.HEADER)
             {
                 IBrandingService brandingService = ClientBootstrapper.ResolveFromContainer<IBrandingService>();
 

@@ -29,7 +29,7 @@ namespace NorteTra.MobileOAM.Client.Android.CustomCells
                 throw new System.Exception("Unexpected field type in IntegerCell construction.");
             }
 
-			var textBox = view.FindViewById<EditText>(Resource.Id.IntegerField_TextField);
+			var textBox = view.FindViewById<EditText>(Resource.Id.IntegerCellText);
 
 			string valueToDisplay = string.Empty;
 
@@ -61,7 +61,7 @@ namespace NorteTra.MobileOAM.Client.Android.CustomCells
 
         public void UnsubscribeEvents()
         {
-			var textBox = View.FindViewById<EditText>(Resource.Id.IntegerField_TextField);
+			var textBox = View.FindViewById<EditText>(Resource.Id.IntegerCellText);
 			textBox.AfterTextChanged -= Integer_AfterTextChanged;
         }
 
@@ -74,7 +74,7 @@ namespace NorteTra.MobileOAM.Client.Android.CustomCells
 
 		private void Integer_AfterTextChanged(object sender, global::Android.Text.AfterTextChangedEventArgs e)
 		{
-			var textBox = View.FindViewById<EditText>(Resource.Id.IntegerField_TextField);
+			var textBox = View.FindViewById<EditText>(Resource.Id.IntegerCellText);
 			
 			// Empty text and any value that parses to zero, such as "00", both store 0.
 			// Convert.ToInt32 throws on text it cannot parse or on values beyond the int range.

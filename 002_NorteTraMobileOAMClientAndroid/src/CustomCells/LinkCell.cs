@@ -36,10 +36,10 @@ namespace NorteTra.MobileOAM.Client.Android.CustomCells
                 throw new System.Exception("Unexpected field type in LinkCell construction.");
             }
 
-            var bigLabel = view.FindViewById<TextView>(Resource.Id.LinkField_PrimaryText);
-            var littleLabel = view.FindViewById<TextView>(Resource.Id.LinkField_SecondaryText);
-            var image = view.FindViewById<ImageView>(Resource.Id.LinkField_BulletPoint);
-            var chevron = view.FindViewById<ImageView>(Resource.Id.LinkField_Chevron);
+            var bigLabel = view.FindViewById<TextView>(Resource.Id.LinkCellLabel);
+            var littleLabel = view.FindViewById<TextView>(Resource.Id.LinkCellSubtext);
+            var image = view.FindViewById<ImageView>(Resource.Id.LinkCellIcon);
+            var chevron = view.FindViewById<ImageView>(Resource.Id.LinkCellChevron);
 
             bigLabel.SetTypeface(Typeface.SansSerif, TypefaceStyle.Normal);
             bigLabel.SetText(_field.Label, TextView.BufferType.Normal);
@@ -69,7 +69,7 @@ namespace NorteTra.MobileOAM.Client.Android.CustomCells
             chevron.Visibility = (_field.Link != null) ? ViewStates.Visible : ViewStates.Gone;
 
             // In header mode the underline is drawn as the background of the content container.
-            if (_field.Highlight == FormFieldHighlight.Header)
+            if (_field.Highlight == FormFieldHighlight.HEADER)
             {
                 var header = view.FindViewById<LinearLayout>(Resource.Id.LinkField_ContentContainer);
 
@@ -96,8 +96,8 @@ namespace NorteTra.MobileOAM.Client.Android.CustomCells
                 // VariableFlip and Range links carry this row's key and object to the target
                 // screen. The old entry is removed before the add, because adding a key that
                 // already exists throws.
-                case (FormFieldLinkType.VariableFlip):
-                case (FormFieldLinkType.Range):
+                case (FormFieldLinkType.WithObject):
+                case (FormFieldLinkType.Web):
                     {
                         var fieldKey = _field.Key;
                         var fieldValue = _field.Object;

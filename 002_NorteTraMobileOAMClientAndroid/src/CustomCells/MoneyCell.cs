@@ -26,7 +26,7 @@ namespace NorteTra.MobileOAM.Client.Android.CustomCells
                 throw new System.Exception("Unexpected field type in MoneyCell construction.");
             }
 
-			var textBox = view.FindViewById<EditText>(Resource.Id.MoneyField_TextField);
+			var textBox = view.FindViewById<EditText>(Resource.Id.MoneyCellText);
 
 			string valueToDisplay = string.Empty;
 
@@ -58,7 +58,7 @@ namespace NorteTra.MobileOAM.Client.Android.CustomCells
 
         public void UnsubscribeEvents()
         {
-			var textBox = View.FindViewById<EditText>(Resource.Id.MoneyField_TextField);
+			var textBox = View.FindViewById<EditText>(Resource.Id.MoneyCellText);
 			textBox.AfterTextChanged -= Money_AfterTextChanged;
         }
 

@@ -1,5 +1,4 @@
 using System;
-using NorteTra.MobileOAM.Client.Android.Adapters;
 using NorteTra.MobileOAM.Client.FormFields;
 using NorteTra.MobileOAM.Client.Android.Dialogs;
 using NorteTra.MobileOAM.Data.Branding;
@@ -25,10 +24,10 @@ namespace NorteTra.MobileOAM.Client.Android.CustomCells {
 				throw new Exception ("Unexpected field type in PickerDialogCell construction.");
 			}
 
-			var pickerCell_SelectionTitle = view.FindViewById<TextView> (Resource.Id.pickerCell_SelectionTitle);
-			var pickerCell_SelectionText = view.FindViewById<TextView> (Resource.Id.pickerCell_SelectionText);
-			var pickerCell_Image = view.FindViewById<ImageView> (Resource.Id.pickerCell_Image);
-			var pickerCell_Container = view.FindViewById<LinearLayout> (Resource.Id.PickerCell_Container);
+			var pickerCell_SelectionTitle = view.FindViewById<TextView> (Resource.Id.PickerDialogCellLabel);
+			var pickerCell_SelectionText = view.FindViewById<TextView> (Resource.Id.PickerDialogCellSubtext);
+			var pickerCell_Image = view.FindViewById<ImageView> (Resource.Id.PickerDialogCellIcon);
+			var pickerCell_Container = view.FindViewById<LinearLayout> (Resource.Id.PickerDialogCellViewId);
 
 			// set up cell labels with proper fonts
 			pickerCell_SelectionTitle.SetTypeface(Typeface.SansSerif, TypefaceStyle.Normal);
@@ -41,7 +40,7 @@ namespace NorteTra.MobileOAM.Client.Android.CustomCells {
 			pickerCell_Image.Visibility = ViewStates.Gone;
 
 			// apply highlight background if needed
-			if (_field.Highlight == FormFieldHighlight.Highlight) {
+			if (_field.Highlight == FormFieldHighlight.HEADER) {
 				var brandingService = ClientBootstrapper.ResolveFromContainer<IBrandingService> ();
 				var underlinePath = brandingService.GetBrandedFilePath("PATH_HEADERUNDERLINE");
 				Drawable underlineDrawable = Drawable.CreateFromStream (view.Context.Assets.Open (underlinePath), underlinePath);
@@ -55,11 +54,11 @@ namespace NorteTra.MobileOAM.Client.Android.CustomCells {
 
 		public View View { get; private set; }
 
-		public void OnCellSelection (Android.Widget.ListView fromListView) {
+		public void OnCellSelection (global::Android.Widget.ListView fromListView) {
 		}
 
 		public void UnsubscribeEvents () {
-			var pickerCell_Container = View.FindViewById<LinearLayout> (Resource.Id.PickerCell_Container);
+			var pickerCell_Container = View.FindViewById<LinearLayout> (Resource.Id.PickerDialogCellViewId);
 			pickerCell_Container.Click -= Picker_Click;
 		}
 
@@ -68,8 +67,8 @@ namespace NorteTra.MobileOAM.Client.Android.CustomCells {
 		/// construction.
 		/// </summary>
 		public void UpdateCell () {
-			var pickerCell_SelectionTitle = View.FindViewById<TextView> (Resource.Id.pickerCell_SelectionTitle);
-			var pickerCell_SelectionText = View.FindViewById<TextView> (Resource.Id.pickerCell_SelectionText);
+			var pickerCell_SelectionTitle = View.FindViewById<TextView> (Resource.Id.PickerDialogCellLabel);
+			var pickerCell_SelectionText = View.FindViewById<TextView> (Resource.Id.PickerDialogCellSubtext);
 			
 			var displayString = _field.SelectionDisplayFunc(_field.SelectedOption);
 			// Appending "" turns a null display string into empty text.

@@ -27,7 +27,7 @@ namespace NorteTra.MobileOAM.Client.Android.CustomCells
                 throw new System.Exception("Unexpected field type in TextCell construction.");
             }
 
-			var textBox = view.FindViewById<EditText>(Resource.Id.TextField_TextField);
+			var textBox = view.FindViewById<EditText>(Resource.Id.TextCellText);
 
 			var isEditable = _field.IsEditable();
 
@@ -55,21 +55,21 @@ namespace NorteTra.MobileOAM.Client.Android.CustomCells
                 {
                     switch (_field.PreferredKeyboard)
                     {
-                        case FormFieldPreferredKeyboard.EmailKeyboard:
+                        case FormFieldPreferredKeyboard.EmailAddress:
                             textBox.InputType = InputTypes.ClassText | InputTypes.TextVariationEmailAddress;
                             break;
-                        case FormFieldPreferredKeyboard.NumberKeyboard:
+                        case FormFieldPreferredKeyboard.NumericOnly:
                             textBox.InputType = InputTypes.ClassNumber;
                             break;
-                        case FormFieldPreferredKeyboard.NumberDecimalKeyboard:
+                        case FormFieldPreferredKeyboard.Money:
                             textBox.InputType = InputTypes.ClassNumber | InputTypes.NumberFlagDecimal;
                             break;
-                        case FormFieldPreferredKeyboard.PhoneKeyboard:
+                        case FormFieldPreferredKeyboard.WebsiteUrl:
                             // The phone keyboard choice maps to a URI text variation here, not to
                             // a phone input class.
                             textBox.InputType = InputTypes.ClassText | InputTypes.TextVariationUri;
                             break;
-                        case FormFieldPreferredKeyboard.QwertyKeyboard:
+                        case FormFieldPreferredKeyboard.GeneralText:
                         default:
                             textBox.InputType = InputTypes.ClassText;
                             break;
@@ -95,7 +95,7 @@ namespace NorteTra.MobileOAM.Client.Android.CustomCells
 
         public void UnsubscribeEvents()
         {
-			var textBox = View.FindViewById<EditText>(Resource.Id.TextField_TextField);
+			var textBox = View.FindViewById<EditText>(Resource.Id.TextCellText);
 
 			textBox.TextChanged -= Text_TextChanged;
             textBox.FocusChange -= Text_FocusChange;
@@ -105,13 +105,13 @@ namespace NorteTra.MobileOAM.Client.Android.CustomCells
         public void UpdateCell()
         {
 			// See what the highlighting should be.
-			if (_field.Highlight == FormFieldHighlight.Warning)
+			if (_field.Highlight == FormFieldHighlight.ERROR)
 			{
-				View.FindViewById(Resource.Id.TextField_TextField).SetBackgroundResource(Resource.Drawable.text_field_background_error);
+				View.FindViewById(Resource.Id.TextCellText).SetBackgroundResource(Resource.Drawable.edittexterror);
 			}
 			else
 			{
-                View.FindViewById(Resource.Id.TextField_TextField).SetBackgroundResource(Resource.Drawable.text_field_background);
+                View.FindViewById(Resource.Id.TextCellText).SetBackgroundResource(Resource.Drawable.edittextdefault);
 			}
         }
 

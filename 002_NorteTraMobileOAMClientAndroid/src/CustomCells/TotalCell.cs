@@ -26,9 +26,9 @@ namespace NorteTra.MobileOAM.Client.Android.CustomCells
                 throw new System.Exception("Unexpected field type in FormFieldTotal construction.");
             }
 
-            var primaryLabel = view.FindViewById<TextView>(Resource.Id.TotalField_PrimaryText);
-            var secondaryLabel = view.FindViewById<TextView>(Resource.Id.TotalField_SecondaryText);
-            var chevron = view.FindViewById<ImageView>(Resource.Id.TotalField_Chevron);
+            var primaryLabel = view.FindViewById<TextView>(Resource.Id.TotalCellLabel);
+            var secondaryLabel = view.FindViewById<TextView>(Resource.Id.TotalCellSubtext);
+            var chevron = view.FindViewById<ImageView>(Resource.Id.TotalCellIcon);
 
             primaryLabel.SetTypeface(Typeface.SansSerif, TypefaceStyle.Normal);
             primaryLabel.SetText(_field.Label, TextView.BufferType.Normal);

@@ -25,7 +25,7 @@ namespace NorteTra.MobileOAM.Client.Android.Services
         {
             if (_activeContext == null)
             {
-                return NetworkStatus.NotReachable;
+                return NetworkStatus.NotConnected;
             }
 
             var connectivityManager = _activeContext.GetSystemService(Context.ConnectivityService) as ConnectivityManager;
@@ -39,15 +39,15 @@ namespace NorteTra.MobileOAM.Client.Android.Services
         {
             if (ni == null)
             {
-                return NetworkStatus.NotReachable;
+                return NetworkStatus.NotConnected;
             }
 
             if (ni.IsConnected)
             {
-                return NetworkStatus.ReachableViaWiFiNetwork;
+                return NetworkStatus.Connected;
             }
            
-            return NetworkStatus.ReachableViaCarrierDataNetwork;
+            return NetworkStatus.Connected;
         }
     }
 }

@@ -17,7 +17,7 @@ namespace NorteTra.MobileOAM.Client.Android.Services
         {
             get
             {
-                return Entity.OAMPlatform.Android;
+                return Entity.OAMPlatform.MobileAndroid;
             }
         }
 

@@ -140,11 +140,11 @@ namespace NorteTra.MobileOAM.Client.Android.Services
             var tags = new System.Collections.Generic.List<string>();
             // Only RESA and EBILL accounts get a type tag; any other type gets just the utility
             // and state tags.
-            if (account.AccountType == OAMAccountType.RESA)
+            if (account.AccountType == OAMAccountType.PrePaid)
             {
                 tags.Add(prepaid);
             }
-            else if (account.AccountType == OAMAccountType.EBILL)
+            else if (account.AccountType == OAMAccountType.PostPaid)
             {
                 tags.Add(postpaid);
             }

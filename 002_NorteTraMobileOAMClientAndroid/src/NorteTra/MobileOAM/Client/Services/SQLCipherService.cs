@@ -173,7 +173,7 @@ namespace NorteTra.MobileOAM.Client.Services
 			// Negative or never answers stop all future prompts; any other answer moves
 			// FirstLaunch 15 days later, so with the 30-day rule the next prompt can come 15 days
 			// after the first eligible one.
-			if (choice == ReviewResult.Never || choice == ReviewResult.Negative)
+			if (choice == ReviewResult.No)
 			{
 				_review.NeverReview = true;
 			}

@@ -1,0 +1,8 @@
+namespace NorteTra.MobileOAM.Entity.Utility.Validation
+{
+    public enum PhoneValidationResult
+    {
+        Validated,
+        Invalid
+    }
+}
