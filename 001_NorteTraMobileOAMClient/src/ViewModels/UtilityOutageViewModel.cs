@@ -234,7 +234,7 @@ namespace NorteTra.MobileOAM.Client.ViewModels
         /// </summary>
         internal bool AreAlertFieldsValid()
         {
-            if (this._contextService.CurrentAccount.AccountType == OAMAccountType.Regular)
+            if (this._contextService.CurrentAccount.AccountType == OAMAccountType.PostPaid)
             {
                 var isPhoneValid = !this.PhoneField.Value.IsNullOrWhiteSpace() && this.PhoneField.Highlight != FormFieldHighlight.ERROR;
                 return !this.NameField.Value.IsNullOrWhiteSpace() && (isPhoneValid || !this.EmailField.Value.IsNullOrWhiteSpace() && (isPhoneValid || string.IsNullOrEmpty(this.PhoneField.Value)));
@@ -249,7 +249,7 @@ namespace NorteTra.MobileOAM.Client.ViewModels
         /// </summary>
         internal bool HasInformationChanged()
         {
-            if (this._contextService.CurrentAccount.AccountType == OAMAccountType.Regular)
+            if (this._contextService.CurrentAccount.AccountType == OAMAccountType.PostPaid)
             {
                 this._hasNameChanged = false;
                 this._hasEmailChanged = false;
@@ -307,7 +307,7 @@ namespace NorteTra.MobileOAM.Client.ViewModels
         #region Private Methods
         private bool ShouldShowEnrollment()
         {
-            return this._contextService.CurrentAccount != null && this._contextService.CurrentAccount.AccountType == OAMAccountType.Regular;
+            return this._contextService.CurrentAccount != null && this._contextService.CurrentAccount.AccountType == OAMAccountType.PostPaid;
         }
 
         private FormFieldAppLink GetUtilityLink(string utilityName, string commodity)
