@@ -344,12 +344,17 @@ namespace NorteTra.MobileOAM.Client.Android.Activities
             {
                 _layout.FindViewById<ToggleButton>(Resource.Id.MonthlyViewToggle).Visibility = ViewStates.Gone;
                 _layout.FindViewById<ToggleButton>(Resource.Id.DailyViewToggle).Visibility = ViewStates.Gone;
+                // Back from daily mode, the month controls it hid are shown again before the checks below.
+                _layout.FindViewById<RelativeLayout>(Resource.Id.UsageMonthLayout).Visibility = ViewStates.Visible;
+                _layout.FindViewById<RadioButton>(Resource.Id.UsageMonth12).Visibility = ViewStates.Visible;
+                _layout.FindViewById<RadioButton>(Resource.Id.UsageMonth6).Visibility = ViewStates.Visible;
 
                 var togglePrior = _layout.FindViewById<ToggleButton>(Resource.Id.PriorYearToggle);
                 var toggleTemp = _layout.FindViewById<ToggleButton>(Resource.Id.TemperatureToggle);
                 if (_viewModel.ShouldShowPriorToggle())
                 {
                     togglePrior.Checked = false;
+                    togglePrior.Visibility = ViewStates.Visible;
                     // Prior-year and temperature are mutually exclusive. When one turns on while
                     // the other is on, it sets a flag and unchecks the other. That handler sees
                     // the flag, clears it, and skips its script, so each tap sends one script.
