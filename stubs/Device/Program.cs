@@ -33,6 +33,8 @@ namespace NorteTra.MobileOAM.Stubs.Device
         {
             // The phone's locale.
             CultureInfo.DefaultThreadCurrentCulture = CultureInfo.CurrentCulture = new CultureInfo("en-US");
+            // The app's Personal folder, which a phone always has (the app keeps app.db there).
+            Directory.CreateDirectory(Environment.GetFolderPath(Environment.SpecialFolder.Personal, Environment.SpecialFolderOption.DoNotVerify));
             ServicesHost.Start();
             Host.CreateApplication(typeof(CustomApplication));
             Host.Start();
