@@ -26,6 +26,8 @@ namespace NorteTra.MobileOAM.Tests
                 RedirectStandardInput = true, RedirectStandardOutput = true, RedirectStandardError = true
             };
             start.Environment["HOME"] = home;
+            // StartupHook (AccountJobsTests.cs) adds the typed line "launch LINK".
+            start.Environment["DOTNET_STARTUP_HOOKS"] = typeof(Phone).Assembly.Location;
             using (var device = Process.Start(start))
             {
                 var error = device.StandardError.ReadToEndAsync();
