@@ -319,6 +319,12 @@ namespace NorteTra.MobileOAM.Client.ViewModels
 
         public void GetPaymentInfo()
         {
+            // The AutoPay state is read back first; the wallet load that follows notifies the view.
+            _dataAccess.GetAutoPaySetting(_contextService.CurrentPaymentSession, _contextService.CurrentAccount, (response) =>
+            {
+                LoadAutopaySettingFinished(response);
+                _dataAccess.GetPaymentMethods(_contextService.CurrentPaymentSession, _contextService.CurrentAccount, new CancelableAction<PPCPaymentResponse>(PaymentItemsLoaded), true);
+            });
         }
 
         #region Properties
