@@ -159,7 +159,7 @@ namespace NorteTra.MobileOAM.Stubs.Services
 					// Prepaid payments buy credit; postpaid payments pay the balance due down.
 					var contract = account.Contract;
 					contract.CurrentBalance += account.IsPrepaid ? bill : -bill;
-					contract.PaymentHistory = contract.PaymentHistory.Append(new OAMServiceTransaction
+					contract.PaymentHistory = contract.PaymentHistory.Prepend(new OAMServiceTransaction
 					{
 						TransactionDate = DateTime.Now, TransactionAmount = bill, TransactionBalance = contract.CurrentBalance, TransactionType = item.Routing != null ? "ACH" : "CC"
 					}).ToArray();

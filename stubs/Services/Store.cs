@@ -140,7 +140,8 @@ namespace NorteTra.MobileOAM.Stubs.Services
 				},
 				UsageHistory = usage,
 				// A postpaid account is billed once a period, the day after it ends, for what it cost.
-				BillingHistory = type == OAMServiceAccountType.PrePaid ? new OAMServiceTransaction[0] : usage.Select(u => new OAMServiceTransaction
+				// Histories run newest first, as the app reads them.
+				BillingHistory = type == OAMServiceAccountType.PrePaid ? new OAMServiceTransaction[0] : Enumerable.Reverse(usage).Select(u => new OAMServiceTransaction
 				{
 					TransactionAmount = u.UsageCost, TransactionBalance = u.UsageCost, TransactionDate = u.UsageEndDate.AddDays(1), TransactionType = "BILL"
 				}).ToArray(),

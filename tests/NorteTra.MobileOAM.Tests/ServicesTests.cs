@@ -95,7 +95,7 @@ namespace NorteTra.MobileOAM.Tests
             Assert.True(Call<PPCPaymentResponse>(r => _data.MakePayment(25m, 0m, null, Card("4012888888881881"), _session, account, (string)validated.ReturnedObject, r)).DidSucceed);
             var after = Cancelable<OAMAccount>(r => _data.GetAccount("1008905678", r));
             Assert.Equal(account.CurrentBalanceDue - 25m, after.CurrentBalanceDue);
-            Assert.Equal(25m, after.PaymentHistory.Last().Amount);
+            Assert.Equal(25m, after.PaymentHistory.First().Amount);
         }
 
         [Fact]
