@@ -13,21 +13,11 @@ namespace NorteTra.MobileOAM.Entity
         PostPaid,
         PrePaid,
         USN,
-        Business,
-        CommercialAccount,
-        ELECTRIC,
         FPO,
         Gas,
         NATURALGAS,
-        PPC,
         PrepaidNonPor,
-        PrepaidPuc,
-        Regular,
         Renewals,
-        ResCommAccount,
-        Residential,
-        ResidentialAccount,
-        Standard,
         WEC
     }
 }

@@ -170,13 +170,13 @@ namespace NorteTra.MobileOAM.Client.ViewModels
             // view model was built.
             AmountInfo = new FormFieldInformation(() =>
             {
-                return account.AccountType == OAMAccountType.ResCommAccount;
+                return account.AccountType == OAMAccountType.PrePaid;
             }, AmountInfo_Update);
 
 
             PaymentAmountField = new FormFieldPicker(() =>
             {
-                return account.AccountType == OAMAccountType.ResCommAccount; ;
+                return account.AccountType == OAMAccountType.PrePaid; ;
             }) { Label = PAYMENT_AMOUNT_LABEL, TypedOptions = new String[] { "$30", "$50", "$100", "$200" } };
 
             BlockReasonField = new FormFieldInformation(ShowBlockReasonField) { Label = BLOCK_REASON_LABEL };
@@ -398,7 +398,7 @@ namespace NorteTra.MobileOAM.Client.ViewModels
         {
             decimal amount = decimal.Parse(Regex.Replace((string)PaymentAmountField.SelectedOption, "[^0-9]", string.Empty));
 
-            if (_contextService.CurrentAccount.AccountType == OAMAccountType.ResCommAccount)
+            if (_contextService.CurrentAccount.AccountType == OAMAccountType.PrePaid)
             {
                 _dataAccess.UpdateAutoPayRechargeAmount(_contextService.CurrentAccount.UtilityAccountNumber, amount, resultingAction);
             }
@@ -559,7 +559,7 @@ namespace NorteTra.MobileOAM.Client.ViewModels
             options.Add("Credit/Debit Card");
             // Bank accounts are not offered to ResComm accounts or to accounts showing the block
             // reason.
-            if (!ShowBlockReasonField() && _accountType != OAMAccountType.ResCommAccount)
+            if (!ShowBlockReasonField() && _accountType != OAMAccountType.PrePaid)
             {
                 options.Add("Bank Account");
             }
@@ -640,7 +640,7 @@ namespace NorteTra.MobileOAM.Client.ViewModels
         private bool isCheckBlocked()
         {
             return (_contextService.CurrentAccount != null &&
-                    _contextService.CurrentAccount.AccountType == OAMAccountType.ResidentialAccount &&
+                    _contextService.CurrentAccount.AccountType == OAMAccountType.PostPaid &&
                     (_contextService.CurrentAccount.BlockingCode.Trim().StartsWith("33") || _contextService.CurrentAccount.BlockingCode.Trim().StartsWith("34")));
         }
 
@@ -673,7 +673,7 @@ namespace NorteTra.MobileOAM.Client.ViewModels
         private bool ShowBlockReasonField()
         {
             return(_contextService.CurrentAccount != null &&
-                _contextService.CurrentAccount.AccountType == OAMAccountType.ResidentialAccount &&
+                _contextService.CurrentAccount.AccountType == OAMAccountType.PostPaid &&
                 (_contextService.CurrentAccount.BlockingCode.Trim().StartsWith("33") || _contextService.CurrentAccount.BlockingCode.Trim().StartsWith("34")));
         }
         #endregion
@@ -715,11 +715,11 @@ namespace NorteTra.MobileOAM.Client.ViewModels
                 if (account.EnrolledInAutoPay)
                     visible = true;
 
-                if (account.AccountType == OAMAccountType.ResCommAccount || account.AccountType == OAMAccountType.CommercialAccount)
+                if (account.AccountType == OAMAccountType.PrePaid || account.AccountType == OAMAccountType.USN)
                 {
                     visible = true;
                 }
-                else if (account.AccountType == OAMAccountType.ResidentialAccount && !BlockReasonField.IsVisible())
+                else if (account.AccountType == OAMAccountType.PostPaid && !BlockReasonField.IsVisible())
                 {
                     visible = true;
                 }

@@ -143,7 +143,7 @@ namespace NorteTra.MobileOAM.Client.ViewModels
 				// FullAddress falls back to the error text.
 				serviceAddress = account.ServiceAddress.FullAddress ?? ERROR_DESCRIPTION;
 				_accountType = _contextService.CurrentAccount.AccountType;
-				payPhoneNumber = (_accountType == OAMAccountType.PrepaidPuc) ? _brandingService.GetBrandedVerbiage("VERBIAGE_PAYNOW_PHONEPREPAID") : _brandingService.GetBrandedVerbiage("VERBIAGE_PAYNOW_PHONEPOSTPAID");
+				payPhoneNumber = (_accountType == OAMAccountType.PrePaid) ? _brandingService.GetBrandedVerbiage("VERBIAGE_PAYNOW_PHONEPREPAID") : _brandingService.GetBrandedVerbiage("VERBIAGE_PAYNOW_PHONEPOSTPAID");
 				// Prepaid non-POR accounts show their non-POR balance; all others show the current
 				// balance due.
 				currentBalanceDue = (_accountType == OAMAccountType.PrepaidNonPor) ? account.NonPORBalance : account.CurrentBalanceDue;
@@ -195,7 +195,7 @@ namespace NorteTra.MobileOAM.Client.ViewModels
 			};
 
 			// Hidden for prepaid PUC accounts and whenever the payment service is unavailable.
-			ScheduledPaymentLink = new FormFieldLink(Link.ScheduledPaymentManagement, () => _accountType != OAMAccountType.PrepaidPuc && _contextService.isPaymentServiceAvailable)
+			ScheduledPaymentLink = new FormFieldLink(Link.ScheduledPaymentManagement, () => _accountType != OAMAccountType.PrePaid && _contextService.isPaymentServiceAvailable)
 			{
 				Label = SCHEDULEDPAYMENTS_LABEL
 			};
@@ -274,7 +274,7 @@ namespace NorteTra.MobileOAM.Client.ViewModels
 		/// </summary>
 		bool ShouldHideBillingInfo ()
 		{
-			return _accountType != OAMAccountType.PrepaidPuc;
+			return _accountType != OAMAccountType.PrePaid;
 		}
 
 		/// <summary>
@@ -295,7 +295,7 @@ namespace NorteTra.MobileOAM.Client.ViewModels
 			bool valid = false;
 			switch(_accountType){
 			case OAMAccountType.PostPaid:
-			case OAMAccountType.PrepaidPuc:
+			case OAMAccountType.PrePaid:
 				valid = true;
 				break;
 			case OAMAccountType.PrepaidNonPor:

@@ -211,7 +211,7 @@ namespace NorteTra.MobileOAM.Client.ViewModels
         private Boolean ShowBlockReasonField()
         {
             return _contextService.CurrentAccount != null && 
-                    _contextService.CurrentAccount.AccountType == OAMAccountType.ELECTRIC &&
+                    _contextService.CurrentAccount.AccountType == OAMAccountType.PostPaid &&
                     (_contextService.CurrentAccount.BlockingCode.Trim().StartsWith("33") || _contextService.CurrentAccount.BlockingCode.Trim().StartsWith("34"));
         }
 
@@ -222,7 +222,7 @@ namespace NorteTra.MobileOAM.Client.ViewModels
         private Boolean ShowAddCheckButton()
         {
             return _contextService.CurrentAccount != null 
-                && ((_contextService.CurrentAccount.AccountType == OAMAccountType.ELECTRIC &&
+                && ((_contextService.CurrentAccount.AccountType == OAMAccountType.PostPaid &&
                      _contextService.CurrentAccount.BlockingCode.Trim().StartsWith("33") == false && 
                      _contextService.CurrentAccount.BlockingCode.Trim().StartsWith("34") == false) || 
                      (_contextService.CurrentAccount.AccountType == OAMAccountType.NATURALGAS));

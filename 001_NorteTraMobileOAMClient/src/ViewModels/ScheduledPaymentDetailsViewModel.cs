@@ -102,7 +102,7 @@ namespace NorteTra.MobileOAM.Client.ViewModels
                     };
 
 				// The minimum-amount note is shown only for PPC accounts.
-				MinPaymentAmountInfo = new FormFieldInformation(() => { return account.AccountType == OAMAccountType.PPC; }) { Label = MIN_PAYMENTAMOUNT_INFO };
+				MinPaymentAmountInfo = new FormFieldInformation(() => { return account.AccountType == OAMAccountType.PrePaid; }) { Label = MIN_PAYMENTAMOUNT_INFO };
                 PaymentAmountField = new FormFieldText(
                     () => true,
                     () => true,
@@ -118,11 +118,11 @@ namespace NorteTra.MobileOAM.Client.ViewModels
 				// stays the one already scheduled.
 				CutOffInfoField = new FormFieldInformation (() => 
 				{
-					return !(_accountType == OAMAccountType.PPC);
+					return !(_accountType == OAMAccountType.PrePaid);
 				}) {Label = CUTOFF_INFO};
 
 				DateField = new FormFieldDate (
-                    () => { return !(_accountType == OAMAccountType.PPC);},
+                    () => { return !(_accountType == OAMAccountType.PrePaid);},
                     () => { return true; },
                     () => { Validations.ValidatePaymentDate (DateField); })
                     {
@@ -205,7 +205,7 @@ namespace NorteTra.MobileOAM.Client.ViewModels
 							CVV = Regex.Replace (CreditCardCCVField.Value, "[^0-9]", string.Empty),
 							ExpirationDate = CreditCardExpirationField.Value.ToString ("MMyy"),
 							isCheck = false,
-							isScheduledPayment = _accountType==OAMAccountType.Standard && DateTime.Compare (DateTime.Now.Date,DateField.Value.Date) < 0,
+							isScheduledPayment = _accountType==OAMAccountType.PostPaid && DateTime.Compare (DateTime.Now.Date,DateField.Value.Date) < 0,
 							ScheduledPayment = DateField.Value,
 							IsWalletItem = false,
 							SaveToWallet = SaveToWalletField.Value,
@@ -219,7 +219,7 @@ namespace NorteTra.MobileOAM.Client.ViewModels
 							FirstName = CheckFirstNameField.Value.Trim(),
 							LastName = CheckLastNameField.Value.Trim(),
 							isCheck = true,
-							isScheduledPayment = _accountType==OAMAccountType.Standard && DateTime.Compare (DateTime.Now.Date,DateField.Value.Date) < 0,
+							isScheduledPayment = _accountType==OAMAccountType.PostPaid && DateTime.Compare (DateTime.Now.Date,DateField.Value.Date) < 0,
 							ScheduledPayment = DateField.Value,
 							IsWalletItem = false,
 							SaveToWallet = SaveToWalletField.Value
@@ -229,7 +229,7 @@ namespace NorteTra.MobileOAM.Client.ViewModels
 					// The picker's selected object is used as is, and the two schedule fields are
 					// written onto that same object rather than onto a new one.
 					paymentMethod = (PPCPaymentMethod)WalletItemsField.SelectedOption;
-					paymentMethod.isScheduledPayment = _accountType==OAMAccountType.Standard && DateTime.Compare (DateTime.Now.Date,DateField.Value.Date) < 0;
+					paymentMethod.isScheduledPayment = _accountType==OAMAccountType.PostPaid && DateTime.Compare (DateTime.Now.Date,DateField.Value.Date) < 0;
 					paymentMethod.ScheduledPayment = DateField.Value;
 					break;
 				}
@@ -364,7 +364,7 @@ namespace NorteTra.MobileOAM.Client.ViewModels
 			options.Add ("Change Payment Method");
 
 			options.Add("Credit/Debit Card");
-            if (!ShowBlockReasonField() && _accountType != OAMAccountType.PPC)
+            if (!ShowBlockReasonField() && _accountType != OAMAccountType.PrePaid)
 				options.Add("Bank Account");
 			
 			if (WalletItemsField.TypedOptions != null && WalletItemsField.TypedOptions.Length > 0)
@@ -399,7 +399,7 @@ namespace NorteTra.MobileOAM.Client.ViewModels
 		/// </summary>
 		private bool ShowBlockReasonField()
 		{
-			return _contextService.CurrentAccount != null && _contextService.CurrentAccount.AccountType == OAMAccountType.Standard && (_contextService.CurrentAccount.BlockingCode.Trim().StartsWith("33") || _contextService.CurrentAccount.BlockingCode.Trim().StartsWith("34"));
+			return _contextService.CurrentAccount != null && _contextService.CurrentAccount.AccountType == OAMAccountType.PostPaid && (_contextService.CurrentAccount.BlockingCode.Trim().StartsWith("33") || _contextService.CurrentAccount.BlockingCode.Trim().StartsWith("34"));
 		}
 
 		/// <summary>

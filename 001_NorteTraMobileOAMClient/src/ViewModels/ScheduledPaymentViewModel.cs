@@ -117,15 +117,15 @@ namespace NorteTra.MobileOAM.Client.ViewModels
 			// built.
 			BlockReasonField = new FormFieldInformation(ShowBlockReasonField, () => { BlockReasonField.Label = BlockingCode.Message(_blockingCode); }) {Label = string.Empty};
 
-			MinPaymentAmountInfo = new FormFieldInformation(() => account.AccountType == OAMAccountType.Business) {Label = MIN_PAYMENTAMOUNT_INFO};
+			MinPaymentAmountInfo = new FormFieldInformation(() => account.AccountType == OAMAccountType.PrePaid) {Label = MIN_PAYMENTAMOUNT_INFO};
 			PaymentAmountField = new FormFieldText(() => true, () => true, () => Validations.ValidatePaymentAmount(PaymentAmountField, account.AccountType, true)) {Label = PAYMENT_AMOUNT_LABEL, PlaceholderText = PAYMENT_AMOUNT_PLACEHOLDER, PreferredKeyboard = FormFieldPreferredKeyboard.Money};
 			DonationInfoField = new FormFieldInformation(ShowDonationField) {Label = DONATION_INFO};
 			DonationAmountField = new FormFieldText(ShowDonationField, () => true, () => Validations.ValidateDonationAmount(DonationAmountField)) {Label = DONATION_AMOUNT_LABEL, PlaceholderText = DONATION_AMOUNT_PLACEHOLDER, PreferredKeyboard = FormFieldPreferredKeyboard.Money};
 			TotalAmountField = new FormFieldTotal(ShowDonationField) {Label = TOTAL_AMOUNT_LABEL, SubText = string.Format("{0:C}", 0)};
-			CutOffInfoField = new FormFieldInformation(() => _accountType != OAMAccountType.Business) {Label = CUTOFF_INFO};
+			CutOffInfoField = new FormFieldInformation(() => _accountType != OAMAccountType.PrePaid) {Label = CUTOFF_INFO};
 			// Business accounts never see the date field. It stays at today, so their payments are
 			// never treated as scheduled.
-			DateField = new FormFieldDate(() => _accountType != OAMAccountType.Business, () => true, () => Validations.ValidatePaymentDate(DateField)) {Label = PAYMENT_DATE_LABEL, HideDay = false, Value = DateTime.Today};
+			DateField = new FormFieldDate(() => _accountType != OAMAccountType.PrePaid, () => true, () => Validations.ValidatePaymentDate(DateField)) {Label = PAYMENT_DATE_LABEL, HideDay = false, Value = DateTime.Today};
 
 			CreditCardNumberField = new FormFieldText(ShowCreditCardForm, () => true, () => Validations.ValidateCreditCard(CreditCardNumberField, _accountType)) {Label = CARD_NUMBER_LABEL, PlaceholderText = CARD_NUMBER_PLACEHOLDER, PreferredKeyboard = FormFieldPreferredKeyboard.NumericOnly};
 			CreditCardExpirationField = new FormFieldDate(ShowCreditCardForm, () => true, () => Validations.ValidateExpirationDate(CreditCardExpirationField)) {Label = EXPIRATION_DATE_LABEL, HideDay = true, Value = DateTime.Today};
@@ -149,7 +149,7 @@ namespace NorteTra.MobileOAM.Client.ViewModels
 			PaymentMethodField = new FormFieldPicker(() => true, null) {Label = PAYMENT_METHOD_LABEL, TypedOptions = PaymentMethodOptions()};
 
 			//Update payment if account is residential and not FPO
-			if (_accountType == OAMAccountType.Residential && _accountType != OAMAccountType.FPO)
+			if (_accountType == OAMAccountType.PostPaid && _accountType != OAMAccountType.FPO)
 			{
 				// A negative balance is a credit, so the placeholder "0.00" is shown instead. For
 				// example, a balance of 82.5 becomes "82.50".
@@ -319,7 +319,7 @@ namespace NorteTra.MobileOAM.Client.ViewModels
 						CVV = Regex.Replace(CreditCardCCVField.Value, "[^0-9]", string.Empty),
 						ExpirationDate = CreditCardExpirationField.Value.ToString("MMyy"),
 						isCheck = false,
-						isScheduledPayment = (_accountType != OAMAccountType.Business) && (DateTime.Compare(DateTime.Now.Date, DateField.Value.Date) < 0),
+						isScheduledPayment = (_accountType != OAMAccountType.PrePaid) && (DateTime.Compare(DateTime.Now.Date, DateField.Value.Date) < 0),
 						ScheduledPayment = DateField.Value,
 						IsWalletItem = false,
 						SaveToWallet = SaveToWalletField.Value,
@@ -334,7 +334,7 @@ namespace NorteTra.MobileOAM.Client.ViewModels
 						FirstName = CheckFirstNameField.Value.Trim(),
 						LastName = CheckLastNameField.Value.Trim(),
 						isCheck = true,
-						isScheduledPayment = (_accountType != OAMAccountType.Business) && (DateTime.Compare(DateTime.Now.Date, DateField.Value.Date) < 0),
+						isScheduledPayment = (_accountType != OAMAccountType.PrePaid) && (DateTime.Compare(DateTime.Now.Date, DateField.Value.Date) < 0),
 						ScheduledPayment = DateField.Value,
 						IsWalletItem = false,
 						SaveToWallet = SaveToWalletField.Value
@@ -345,7 +345,7 @@ namespace NorteTra.MobileOAM.Client.ViewModels
 					// _contextService.PaymentMethods, so setting the schedule fields here also
 					// changes the stored wallet entry.
 					paymentMethod = (PPCPaymentMethod)WalletItemsField.SelectedOption;
-					paymentMethod.isScheduledPayment = (_accountType != OAMAccountType.Business) && (DateTime.Compare(DateTime.Now.Date, DateField.Value.Date) < 0);
+					paymentMethod.isScheduledPayment = (_accountType != OAMAccountType.PrePaid) && (DateTime.Compare(DateTime.Now.Date, DateField.Value.Date) < 0);
 					paymentMethod.ScheduledPayment = DateField.Value;
 					break;
 				default:
@@ -361,7 +361,7 @@ namespace NorteTra.MobileOAM.Client.ViewModels
 			decimal.TryParse(PaymentAmountField.Value, out paymentAmount);
 			decimal.TryParse(DonationAmountField.Value, out donationAmount);
 
-			if (_accountType == OAMAccountType.Business)
+			if (_accountType == OAMAccountType.PrePaid)
 			{
 				// Business payments never carry a donation or a scheduled date. Whatever is in
 				// those fields is ignored.
@@ -395,7 +395,7 @@ namespace NorteTra.MobileOAM.Client.ViewModels
 						CVV = Regex.Replace(CreditCardCCVField.Value, "[^0-9]", string.Empty),
 						ExpirationDate = CreditCardExpirationField.Value.ToString("MMyy"),
 						isCheck = false,
-						isScheduledPayment = (_accountType != OAMAccountType.Business) && (DateTime.Compare(DateTime.Now.Date, DateField.Value.Date) < 0),
+						isScheduledPayment = (_accountType != OAMAccountType.PrePaid) && (DateTime.Compare(DateTime.Now.Date, DateField.Value.Date) < 0),
 						ScheduledPayment = DateField.Value,
 						IsWalletItem = false,
 						SaveToWallet = SaveToWalletField.Value,
@@ -410,7 +410,7 @@ namespace NorteTra.MobileOAM.Client.ViewModels
 						FirstName = CheckFirstNameField.Value.Trim(),
 						LastName = CheckLastNameField.Value.Trim(),
 						isCheck = true,
-						isScheduledPayment = (_accountType != OAMAccountType.Business) && (DateTime.Compare(DateTime.Now.Date, DateField.Value.Date) < 0),
+						isScheduledPayment = (_accountType != OAMAccountType.PrePaid) && (DateTime.Compare(DateTime.Now.Date, DateField.Value.Date) < 0),
 						ScheduledPayment = DateField.Value,
 						IsWalletItem = false,
 						SaveToWallet = SaveToWalletField.Value
@@ -418,7 +418,7 @@ namespace NorteTra.MobileOAM.Client.ViewModels
 					break;
 				case PaymentMethodEnum.Wallet:
 					paymentMethod = (PPCPaymentMethod)WalletItemsField.SelectedOption;
-					paymentMethod.isScheduledPayment = (_accountType != OAMAccountType.Business) && (DateTime.Compare(DateTime.Now.Date, DateField.Value.Date) < 0);
+					paymentMethod.isScheduledPayment = (_accountType != OAMAccountType.PrePaid) && (DateTime.Compare(DateTime.Now.Date, DateField.Value.Date) < 0);
 					paymentMethod.ScheduledPayment = DateField.Value;
 					break;
 				default:
@@ -432,7 +432,7 @@ namespace NorteTra.MobileOAM.Client.ViewModels
 			decimal.TryParse(PaymentAmountField.Value, out paymentAmount);
 			decimal.TryParse(DonationAmountField.Value, out donationAmount);
 
-			if (_accountType == OAMAccountType.Business)
+			if (_accountType == OAMAccountType.PrePaid)
 			{
 				_dataAccess.MakePayment(paymentAmount, 0, null, paymentMethod, _contextService.CurrentPaymentSession, _contextService.CurrentAccount, validationToken, resultingAction);
 			}
@@ -610,7 +610,7 @@ namespace NorteTra.MobileOAM.Client.ViewModels
 			paymentMethods.Add("Credit/Debit Card");
 
 			// we don't want to display bank acount for block 33 or 34.
-			if ((!ShowBlockReasonField()) && (_accountType != OAMAccountType.Business))
+			if ((!ShowBlockReasonField()) && (_accountType != OAMAccountType.PrePaid))
 				paymentMethods.Add("Bank Account");
 
 
@@ -642,14 +642,14 @@ namespace NorteTra.MobileOAM.Client.ViewModels
 		{
 			// Only residential accounts whose trimmed blocking code starts with "33" or "34" show
 			// the block reason.
-			return _contextService.CurrentAccount != null && _accountType == OAMAccountType.Residential && (_contextService.CurrentAccount.BlockingCode.Trim().StartsWith("33") || _contextService.CurrentAccount.BlockingCode.Trim().StartsWith("34"));
+			return _contextService.CurrentAccount != null && _accountType == OAMAccountType.PostPaid && (_contextService.CurrentAccount.BlockingCode.Trim().StartsWith("33") || _contextService.CurrentAccount.BlockingCode.Trim().StartsWith("34"));
 		}
 
 		private bool ShowDonationField()
 		{
 			// The donation fields appear only for residential accounts whose service address state
 			// is "tx", in any letter case.
-			return (_accountType == OAMAccountType.Residential) && (_contextService.CurrentAccount.ServiceAddress.State.ToLower() == "tx");
+			return (_accountType == OAMAccountType.PostPaid) && (_contextService.CurrentAccount.ServiceAddress.State.ToLower() == "tx");
 		}
 
 		private bool IsPaymentMethodSelected()
@@ -686,7 +686,7 @@ namespace NorteTra.MobileOAM.Client.ViewModels
 		{
 			// Uses the same scheduled test as the payment builders, so that this check and the
 			// submitted payment agree.
-			bool isScheduled = (_accountType != OAMAccountType.Business) && (DateTime.Compare(DateTime.Now.Date, DateField.Value.Date) < 0);
+			bool isScheduled = (_accountType != OAMAccountType.PrePaid) && (DateTime.Compare(DateTime.Now.Date, DateField.Value.Date) < 0);
 			// An empty donation means there is no donation. Only an amount above zero, together
 			// with a future date, blocks the payment.
 			bool isDonation = !string.IsNullOrEmpty(DonationAmountField.Value) && (decimal.Parse(DonationAmountField.Value) > 0);

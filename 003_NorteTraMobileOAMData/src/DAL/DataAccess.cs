@@ -260,7 +260,7 @@ namespace NorteTra.MobileOAM.Data.DAL
             {
                 Header = PaymentTranslationHelper.ToService(session),
                 AuthToken = account.AuthToken,
-                PaymentNumber = account.AccountType == OAMAccountType.PPC ? account.DEAccountNumber : account.AccountNumber,
+                PaymentNumber = account.AccountType == OAMAccountType.PrePaid ? account.DEAccountNumber : account.AccountNumber,
                 Brand = PaymentTranslationHelper.ToService(session.Brand, account.AccountType),
                 FundingSourceInformation = PaymentTranslationHelper.ToServiceFundingSource(paymentMethod),
                 IsAddWallet = paymentMethod.SaveToWallet,
@@ -280,7 +280,7 @@ namespace NorteTra.MobileOAM.Data.DAL
             ProxyUpdateAutoPayRequest request = new ProxyUpdateAutoPayRequest()
             {
                 Header = PaymentTranslationHelper.ToService(session),
-                PaymentNumber = account.AccountType == OAMAccountType.PPC ? account.DEAccountNumber : account.AccountNumber,
+                PaymentNumber = account.AccountType == OAMAccountType.PrePaid ? account.DEAccountNumber : account.AccountNumber,
                 AuthToken = account.AuthToken,
                 Brand = PaymentTranslationHelper.ToService(session.Brand, account.AccountType),
                 FundingSourceInformation = PaymentTranslationHelper.ToServiceFundingSource(paymentMethod),
@@ -299,7 +299,7 @@ namespace NorteTra.MobileOAM.Data.DAL
             ProxyGetAutoPaymentRequest request = new ProxyGetAutoPaymentRequest()
             {
                 Header = PaymentTranslationHelper.ToService(session),
-                PaymentNumber = account.AccountType == OAMAccountType.PPC ? account.DEAccountNumber : account.AccountNumber,
+                PaymentNumber = account.AccountType == OAMAccountType.PrePaid ? account.DEAccountNumber : account.AccountNumber,
                 AuthToken = account.AuthToken,
                 Brand = PaymentTranslationHelper.ToService(session.Brand, account.AccountType)
             };
@@ -333,7 +333,7 @@ namespace NorteTra.MobileOAM.Data.DAL
             {
                 Header = PaymentTranslationHelper.ToService(session),
                 AuthToken = account.AuthToken,
-                PaymentNumber = account.AccountType == OAMAccountType.PPC ? account.DEAccountNumber : account.AccountNumber,
+                PaymentNumber = account.AccountType == OAMAccountType.PrePaid ? account.DEAccountNumber : account.AccountNumber,
                 Brand = TranslationHelper.ToPaymentProxy(session.Brand, account.AccountType)
             };
 
@@ -353,7 +353,7 @@ namespace NorteTra.MobileOAM.Data.DAL
                 PaymentAmount = paymentAmount,
                 DonationAmount = donationAmount,
                 AuthToken = account.AuthToken,
-                PaymentNumber = account.AccountType == OAMAccountType.PPC ? account.DEAccountNumber : account.AccountNumber,
+                PaymentNumber = account.AccountType == OAMAccountType.PrePaid ? account.DEAccountNumber : account.AccountNumber,
                 Source = ProxyRequestor.MobileOAM,
                 FundingSourceInformation = paymentMethod.IsWalletItem ? PaymentTranslationHelper.ToServiceFundingSource(paymentMethod) : null,
                 UseWalletForPayment = paymentMethod.IsWalletItem,
@@ -381,7 +381,7 @@ namespace NorteTra.MobileOAM.Data.DAL
                 PaymentAmount = paymentAmount,
                 DonationAmount = donationAmount,
                 AuthToken = account.AuthToken,
-                PaymentNumber = account.AccountType == OAMAccountType.PPC ? account.DEAccountNumber : account.AccountNumber,
+                PaymentNumber = account.AccountType == OAMAccountType.PrePaid ? account.DEAccountNumber : account.AccountNumber,
                 Source = ProxyRequestor.MobileOAM,
                 FundingSourceInformation = paymentMethod.IsWalletItem ? PaymentTranslationHelper.ToServiceFundingSource(paymentMethod) : null,
                 UseWalletForPayment = paymentMethod.IsWalletItem,
@@ -422,7 +422,7 @@ namespace NorteTra.MobileOAM.Data.DAL
                         TimeStamp = DateTime.Now
                     },
                     AuthToken = account.AuthToken,
-                    PaymentNumber = account.AccountType == OAMAccountType.PPC ? account.DEAccountNumber : account.AccountNumber,
+                    PaymentNumber = account.AccountType == OAMAccountType.PrePaid ? account.DEAccountNumber : account.AccountNumber,
                     Brand = TranslationHelper.ToPaymentProxy(session.Brand, account.AccountType)
                 };
 
@@ -440,7 +440,7 @@ namespace NorteTra.MobileOAM.Data.DAL
                 Header = PaymentTranslationHelper.ToService(session),
                 FundingSourceId = method.WalletIdentifier.ToString(),
                 AuthToken = account.AuthToken,
-                PaymentNumber = account.AccountType == OAMAccountType.PPC ? account.DEAccountNumber : account.AccountNumber,
+                PaymentNumber = account.AccountType == OAMAccountType.PrePaid ? account.DEAccountNumber : account.AccountNumber,
                 Brand = TranslationHelper.ToPaymentProxy(session.Brand, account.AccountType)
             };
 
@@ -455,7 +455,7 @@ namespace NorteTra.MobileOAM.Data.DAL
             ProxyInsertWalletInformationRequest request = new ProxyInsertWalletInformationRequest()
             {
                 Header = PaymentTranslationHelper.ToService(session),
-                PaymentNumber = account.AccountType == OAMAccountType.PPC ? account.DEAccountNumber : account.AccountNumber,
+                PaymentNumber = account.AccountType == OAMAccountType.PrePaid ? account.DEAccountNumber : account.AccountNumber,
                 PaymentInformation = PaymentTranslationHelper.TranslateCardToService(method),
                 CheckInformation = PaymentTranslationHelper.TranslateCheckToService(method),
                 AuthToken = account.AuthToken,
@@ -476,7 +476,7 @@ namespace NorteTra.MobileOAM.Data.DAL
                 CVV = method.CVV,
                 ExpirationDate = method.ExpirationDate,
                 FundingSourceID = method.WalletIdentifier.ToString(),
-                PaymentNumber = account.AccountType == OAMAccountType.PPC ? account.DEAccountNumber : account.AccountNumber,
+                PaymentNumber = account.AccountType == OAMAccountType.PrePaid ? account.DEAccountNumber : account.AccountNumber,
                 ZipCode = method.ZipCode,
                 Nickname = method.DisplayName,
                 Brand = TranslationHelper.ToPaymentProxy(session.Brand, account.AccountType)
@@ -526,7 +526,7 @@ namespace NorteTra.MobileOAM.Data.DAL
                 {
                     Header = PaymentTranslationHelper.ToService(session),
                     AuthToken = account.AuthToken,
-                    PaymentNumber = account.AccountType == OAMAccountType.PPC ? account.DEAccountNumber : account.AccountNumber,
+                    PaymentNumber = account.AccountType == OAMAccountType.PrePaid ? account.DEAccountNumber : account.AccountNumber,
                     Brand = PaymentTranslationHelper.ToService(session.Brand, account.AccountType)
                 };
 
@@ -542,7 +542,7 @@ namespace NorteTra.MobileOAM.Data.DAL
             {
                 Header = PaymentTranslationHelper.ToService(session),
                 AuthToken = account.AuthToken,
-                PaymentNumber = account.AccountType == OAMAccountType.PPC ? account.DEAccountNumber : account.AccountNumber,
+                PaymentNumber = account.AccountType == OAMAccountType.PrePaid ? account.DEAccountNumber : account.AccountNumber,
                 ScheduleReferenceId = schedulePayment.ScheduleReferenceId,
                 Brand = TranslationHelper.ToPaymentProxy(session.Brand, account.AccountType)
             };
