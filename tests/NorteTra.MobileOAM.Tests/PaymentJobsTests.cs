@@ -115,5 +115,22 @@ namespace NorteTra.MobileOAM.Tests
             Assert.Contains("] Visa 1111", list);
             Assert.DoesNotContain("Trips", list);
         }
+
+        [Fact]
+        public void AutoPayEnrolmentWithASavedMethod()
+        {
+            var t = Phone.Run(Phone.With(Billing, "tap AutoPay Preferences", "tap Payment Method", "tap Saved Payment Methods", "tap Sign Up", "tap OK", "tap OK", "tap Billing & Payment Info"));
+            Assert.Contains("Your AutoPay preferences have been updated successfully.", t);
+            Assert.DoesNotContain("Not Enrolled in AutoPay", Phone.Last(t));
+        }
+
+        [Fact]
+        public void BankAccountAddedToTheWallet()
+        {
+            var t = Phone.Run(Phone.With(Billing, "tap Payment Methods", "tap Add New Bank Account", "type Nickname=Checking", "type Routing #=111000025", "type Account #=123456789",
+                "type First Name=John", "type Last Name=Smith", "tap Save", "tap OK", "tap OK", "tap Billing & Payment Info", "tap Payment Methods"));
+            Assert.Contains("The payment method has been successfully saved.", t);
+            Assert.Contains("] Checking", Phone.Last(t));
+        }
     }
 }
