@@ -23,7 +23,7 @@ namespace NorteTra.MobileOAM.Stubs.Device
     {
         private const string Help =
             "commands: tap TEXT | tap #N (row N of the list) | type LABEL=TEXT | send LABEL (the field's submit key) | date YYYY-MM-DD (in an open date picker)\n" +
-            "          back | offline | online | location LAT LON | contact FIRST LAST EMAIL | push TEXT | open notification | hits | marker TITLE | follow URL | quit";
+            "          back | offline | online | location LAT LON | contact FIRST LAST EMAIL [PHONE] | push TEXT | open notification | hits | marker TITLE | follow URL | quit";
 
         private static int _toastsShown;
         private static int _externalShown;
@@ -115,7 +115,7 @@ namespace NorteTra.MobileOAM.Stubs.Device
                     break;
                 case "contact":
                     var names = rest.Split(' ');
-                    Host.Contacts.Add(new Xamarin.Contacts.Contact { FirstName = names[0], LastName = names[1], DisplayName = names[0] + " " + names[1], Emails = new[] { new Xamarin.Contacts.Email { Address = names[2] } } });
+                    Host.Contacts.Add(new Xamarin.Contacts.Contact { FirstName = names[0], LastName = names[1], DisplayName = names[0] + " " + names[1], Emails = new[] { new Xamarin.Contacts.Email { Address = names[2] } }, Phones = names.Skip(3).Select(n => new Xamarin.Contacts.Phone { Number = n }).ToArray() });
                     break;
                 case "push":
                     Host.DeliverPush(rest);

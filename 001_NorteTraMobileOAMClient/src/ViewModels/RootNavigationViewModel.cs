@@ -260,8 +260,8 @@ namespace NorteTra.MobileOAM.Client.ViewModels
             return _contextService.HasCurrentLogin && _contextService.CurrentAccount.AccountType == OAMAccountType.PrePaid;
         }
         internal Boolean HasReferralsLink () {
-           // Referrals are offered only to postpaid accounts with no TOAFNumber.
-           return _contextService.HasCurrentLogin && _contextService.CurrentAccount.AccountType == OAMAccountType.PostPaid && String.IsNullOrEmpty(_contextService.CurrentAccount.TOAFNumber);
+           // Referrals are offered only to postpaid accounts with a TOAFNumber (their referral id).
+           return _contextService.HasCurrentLogin && _contextService.CurrentAccount.AccountType == OAMAccountType.PostPaid && !String.IsNullOrEmpty(_contextService.CurrentAccount.TOAFNumber);
         }
 
         #region Link Updates

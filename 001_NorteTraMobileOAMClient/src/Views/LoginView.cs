@@ -111,9 +111,9 @@ namespace NorteTra.MobileOAM.Client.Views
                 {
                     ViewModel.ContextSaveAccount( account );
 
-                    // Referral data is fetched only for residential accounts. The others finish at
+                    // Referral data is fetched only for postpaid accounts. The others finish at
                     // once.
-                    if ( account.AccountType == OAMAccountType.Residential )
+                    if ( account.AccountType == OAMAccountType.PostPaid )
                     {
                         CancelableAction<RAFAccumulators> rafAction = new CancelableAction<RAFAccumulators>( GetRAFAccumulatorsFinished);
                         _viewService.UpdateLoadingDialog( _platformView, "Login Complete", "Pulling referral information...", rafAction.CancelResultingAction );

@@ -66,7 +66,9 @@ namespace NorteTra.MobileOAM.Client.Android.Services
                                 {
                                     DisplayName = str,
                                     FirstName = contact.FirstName,
-                                    LastName = contact.LastName
+                                    LastName = contact.LastName,
+                                    Phones = contact.Phones,
+                                    Emails = contact.Emails
                                 });
                             }
 
@@ -83,8 +85,7 @@ namespace NorteTra.MobileOAM.Client.Android.Services
                                     !string.IsNullOrEmpty(state) && !string.IsNullOrEmpty(zip))
                                 {
                                     // Rebuilds the last entry in the list with the address
-                                    // attached, since the entries are copies holding only the
-                                    // names.
+                                    // attached.
                                     if (contactList.Count > 0)
                                     {
                                         var incompleteContact = contactList.Last();
@@ -93,6 +94,8 @@ namespace NorteTra.MobileOAM.Client.Android.Services
                                             DisplayName = incompleteContact.DisplayName,
                                             FirstName = incompleteContact.FirstName,
                                             LastName = incompleteContact.LastName,
+                                            Phones = incompleteContact.Phones,
+                                            Emails = incompleteContact.Emails,
                                             Addresses = new[]
                                             {
                                                 new Address()
@@ -110,8 +113,6 @@ namespace NorteTra.MobileOAM.Client.Android.Services
                             }
                             catch {}
                         }
-                        // Each copy carries no emails or phones, so Email and Mobile are always
-                        // empty here.
                         resultingAction.RunResultingAction(contactList.Select(c => new OAMContact {
                             FirstName = c.FirstName,
                             LastName = c.LastName,
