@@ -27,6 +27,8 @@ namespace NorteTra.MobileOAM.Stubs.Device
 
         private static int _toastsShown;
         private static int _externalShown;
+        private static string _statusShown;
+        private static string _pushShown;
         private static readonly Dictionary<WebView, int> _loadsShown = new Dictionary<WebView, int>();
 
         public static void Main(string[] args)
@@ -34,6 +36,8 @@ namespace NorteTra.MobileOAM.Stubs.Device
             // The phone's locale.
             CultureInfo.DefaultThreadCurrentCulture = CultureInfo.CurrentCulture = new CultureInfo("en-US");
             ServicesHost.Start();
+            // The app's own files folder, which Android makes before the app starts.
+            Environment.GetFolderPath(Environment.SpecialFolder.Personal, Environment.SpecialFolderOption.Create);
             Host.CreateApplication(typeof(CustomApplication));
             Host.Start();
             Settle();
@@ -74,7 +78,17 @@ namespace NorteTra.MobileOAM.Stubs.Device
             var until = DateTime.Now.AddSeconds(60);
             do
             {
-                Host.Pump(250);
+                try
+                {
+                    Host.Pump(250);
+                }
+                catch (Exception e)
+                {
+                    // What the app's handlers left unhandled ends its process, as on Android.
+                    Console.WriteLine("   the app has stopped: " + e.Message);
+                    Host.Dialogs.ToList().ForEach(d => d.Dismiss());
+                    Host.BackStack.Reverse().ToList().ForEach(a => a.Finish());
+                }
             }
             while (Host.Dialogs.Any(d => d.ContentView != null && d.ContentView.IdName == "LoadingDialogLayout") && DateTime.Now < until);
         }
@@ -131,7 +145,9 @@ namespace NorteTra.MobileOAM.Stubs.Device
                     map.ClickInfoWindow(map.Markers.First(m => Matches(m.Title, rest)));
                     break;
                 case "follow":
-                    Views(Root()).OfType<WebView>().First().FollowLink(rest);
+                    // A link tapped in the page reaches the app on the UI thread.
+                    var web = Views(Root()).OfType<WebView>().First();
+                    Host.Post(() => web.FollowLink(rest));
                     break;
                 default:
                     throw new ArgumentException("unknown command; " + Help);
@@ -236,7 +252,7 @@ namespace NorteTra.MobileOAM.Stubs.Device
         /// The current screen as text: the activity's title, each visible view or list row with
         /// its text and state, the map's markers, an open dialog, and what happened outside the
         /// screen since the last print (toasts, intents sent outside the app, pages given to a
-        /// web view).
+        /// web view, the status bar's notifications, the push registration's state and tags).
         /// </summary>
         public static string Screen()
         {
@@ -266,6 +282,19 @@ namespace NorteTra.MobileOAM.Stubs.Device
             _toastsShown = Host.Toasts.Count;
             Host.ExternalIntents.Skip(_externalShown).ToList().ForEach(i => output.AppendLine("  sent outside the app: " + i));
             _externalShown = Host.ExternalIntents.Count;
+            var status = string.Join("; ", Host.Notifications.Select(n => n.ContentTitle + ": " + n.ContentText));
+            if (status.Length > 0 && status != _statusShown)
+            {
+                output.AppendLine("  status bar: " + status);
+            }
+            _statusShown = status;
+            var push = Xamarin.UrbanAirship.Push.PushManager.Shared();
+            var registration = (push.IsPushEnabled ? "on" : "off") + ", tags: " + string.Join(", ", push.Tags);
+            if (_pushShown != null && registration != _pushShown)
+            {
+                output.AppendLine("  push registration: " + registration);
+            }
+            _pushShown = registration;
             return output.ToString();
         }
 

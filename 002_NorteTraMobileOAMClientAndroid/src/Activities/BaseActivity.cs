@@ -170,6 +170,7 @@ namespace NorteTra.MobileOAM.Client.Android.Activities
             catch
             {
             }
+            ClientBootstrapper.ResolveFromContainer<IReviewService>().RequestReview -= ReviewService_RequestReview;
             base.Finish();
         }
 
