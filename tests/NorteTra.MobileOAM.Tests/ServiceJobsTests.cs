@@ -1,3 +1,5 @@
+using System;
+using System.IO;
 using Xunit;
 
 namespace NorteTra.MobileOAM.Tests
@@ -7,6 +9,15 @@ namespace NorteTra.MobileOAM.Tests
         static string SignedIn(params string[] then)
         {
             return Phone.Run(Phone.With(Phone.SignInPostpaid, then));
+        }
+
+        /// <summary>The phone's clock moves a month on: the first launch the counters keep lies further back.</summary>
+        static void MonthPasses(string home)
+        {
+            using (var db = new SQLite.SQLiteConnection(Path.Combine(home, "Documents", "app.db")))
+            {
+                db.Execute("UPDATE ReviewModel SET FirstLaunch = FirstLaunch - ?", TimeSpan.FromDays(31).Ticks);
+            }
         }
 
         [Fact]
@@ -61,6 +72,68 @@ namespace NorteTra.MobileOAM.Tests
             Assert.Contains("Referrals Sent", t);
             Assert.DoesNotContain("Bob Ray |", t);
             Assert.Contains("[0] Amy Lee | amy@example.com | [x] ON\n  -- dialog  --\n    Referrals Sent", Phone.Last(t));
+        }
+
+        [Fact]
+        public void RenewalPlansDetailsAndRenewedState()
+        {
+            var t = SignedIn("tap Your Plan Expires Soon", "tap Houston Saver 24", "tap Electricity Facts Label", "back", "tap Renew", "tap OK", "tap OK",
+                "tap Logout", "tap Manage Your Account", "type Username=jsmith", "type Password=Houston#2024", "tap Login");
+            Assert.Contains("[2] Houston Saver 24 | 10.6¢ at 2000 kWh, with a term of 24 months", t);
+            Assert.Contains("[2] Contract Length | 24 months\n  [3] Rate | 10.6¢", t);
+            Assert.Contains("page given: http://docs.google.com/viewer?embedded=true&url=https://docs.example/fcp/efl-saver-24.pdf", t);
+            Assert.Contains("Renewal Completed", t);
+            Assert.Contains("[0] Your plan has been renewed, please check your e-mail for confirmation", t);
+            Assert.Contains("[0] Your Account: 3000123451", Phone.Last(t));
+        }
+
+        [Fact]
+        public void ContactUsMoreAndTheWebScreen()
+        {
+            var t = SignedIn("tap Contact Us", "tap Contact Us by Phone", "tap Contact Us by Email", "back", "tap More", "tap About Us", "back",
+                "tap Privacy Policy", "tap Click here", "follow https://www.fcp.example/privacy/cookies", "tap Back", "tap Forward");
+            Assert.Contains("act=android.intent.action.DIAL dat=tel:1-800-555-0116", t);
+            Assert.Contains("android.intent.extra.EMAIL=[texascare@fcp.example], android.intent.extra.SUBJECT=Question Regarding Account 3000123451", t);
+            Assert.Contains("[2] FCP\n500 Main Street, Suite 1200", t);
+            Assert.Contains("web: https://www.fcp.example/privacy\n  <Back> (disabled)\n  <Forward>\n", t);
+            Assert.Contains("web: https://www.fcp.example/privacy/cookies\n  <Back>\n  <Forward> (disabled)", Phone.Last(t));
+        }
+
+        [Fact]
+        public void PushMessageOpensItsScreenAndTagsFollowTheAccount()
+        {
+            var t = Phone.Run(Phone.With(Phone.SignInPrepaid, "push Your balance is low", "open notification"));
+            Assert.Contains("push registration: on, tags: Prepaid, ONCOR, TX", t);
+            Assert.Contains("status bar: FCP: Your balance is low", t);
+            Assert.Contains("== Push Notification Message [PushNotificationActivity] ==\n  Push Notification Message\n  <Logout>\n  [0] Your balance is low", Phone.Last(t));
+        }
+
+        [Fact]
+        public void ReviewPromptAtSignOutAndAnswersAreKept()
+        {
+            var home = Phone.NewHome();
+            Phone.RunIn(home, "tap More", "tap About Us", "back", "tap Privacy Policy", "tap Click here", "back", "back", "back", "tap Notifications", "back", "tap Contact Us");
+            Phone.RunIn(home);
+            Phone.RunIn(home);
+            MonthPasses(home);
+            var signOut = Phone.With(Phone.SignInPostpaid, "tap Logout");
+            var t = Phone.RunIn(home, Phone.With(signOut, "tap I'll write a review!"));
+            Assert.Contains("Like the app?", t);
+            Assert.Contains("dat=market://details?id=", Phone.Last(t));
+            Assert.DoesNotContain("Like the app?", Phone.RunIn(home, signOut));
+            MonthPasses(home);
+            Assert.Contains("Like the app?", Phone.RunIn(home, Phone.With(signOut, "tap No thanks")));
+            MonthPasses(home);
+            Assert.DoesNotContain("Like the app?", Phone.RunIn(home, signOut));
+        }
+
+        [Fact]
+        public void ScreenViewsAndACrashReachTheTracker()
+        {
+            var t = SignedIn("tap Usage", "follow showdetailatindex:///99", "hits");
+            Assert.Contains("the app has stopped: Index was outside the bounds of the array.", t);
+            Assert.Contains("hit: GOOGLE_TRACKING_ID appview: Login\n   hit: GOOGLE_TRACKING_ID appview: FCP\n   hit: GOOGLE_TRACKING_ID appview: Usage\n", t);
+            Assert.Contains("hit: GOOGLE_TRACKING_ID exception: Index was outside the bounds of the array. at ", t);
         }
     }
 }
