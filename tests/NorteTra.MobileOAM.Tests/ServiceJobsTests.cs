@@ -34,8 +34,10 @@ namespace NorteTra.MobileOAM.Tests
         [Fact]
         public void PaymentLocationsByDeviceLocationAndEmptySearch()
         {
-            var t = Phone.Run("tap Payment Locations", "send Search", "tap OK", "location 29.7725 -95.4110", "tap Search using current location");
+            var t = Phone.Run("tap Payment Locations", "send Search", "tap OK", "offline", "tap Search using current location", "tap OK", "online",
+                "location 29.7725 -95.4110", "tap Search using current location");
             Assert.Contains("You must enter at least a complete street address or zip code.", t);
+            Assert.Contains("Connection Error", t);
             Assert.Contains("near your current location\n  [2] Heights Pharmacy | 1001 Studewood St\nCash - 1.8 miles", Phone.Last(t));
         }
 
