@@ -132,5 +132,14 @@ namespace NorteTra.MobileOAM.Tests
             Assert.Contains("The payment method has been successfully saved.", t);
             Assert.Contains("] Checking", Phone.Last(t));
         }
+
+        [Fact]
+        public void ScreensNothingLinksToOpenWhenTheirLinkIsLaunched()
+        {
+            var t = Phone.Run(Phone.With(Phone.SignInPostpaid, "launch DonationInfo", "back", "launch PaymentSiteLink", "back"));
+            Assert.Contains("[DonationInfoActivity] ==", t);
+            Assert.Contains("== Payments [PaymentSiteActivity] ==", t);
+            Assert.Contains("Do you want to leave this payment session?", Phone.Last(t));
+        }
     }
 }

@@ -1,7 +1,40 @@
 using System;
 using System.Diagnostics;
 using System.IO;
+using Android.App;
+using NorteTra.MobileOAM.Client;
+using NorteTra.MobileOAM.Client.Navigation;
+using NorteTra.MobileOAM.Client.Services;
 using Xunit;
+
+/// <summary>
+/// Loaded into the device program by Phone (DOTNET_STARTUP_HOOKS). A typed line "launch LINK"
+/// launches that Link from the current screen through the app's own view service, as for a
+/// screen that nothing in the app links to; the device then runs "hits" (a no-op) to settle.
+/// </summary>
+static class StartupHook
+{
+    class Launcher : TextReader
+    {
+        readonly TextReader _input;
+
+        public Launcher(TextReader input) { _input = input; }
+
+        public override string ReadLine()
+        {
+            var line = _input.ReadLine();
+            if (line == null || !line.StartsWith("launch "))
+                return line;
+            ClientBootstrapper.ResolveFromContainer<IViewService>().LaunchPlatformView(Host.CurrentActivity, (Link)typeof(Link).GetField(line.Substring(7)).GetValue(null));
+            return "hits";
+        }
+    }
+
+    public static void Initialize()
+    {
+        Console.SetIn(new Launcher(Console.In));
+    }
+}
 
 namespace NorteTra.MobileOAM.Tests
 {
@@ -26,7 +59,7 @@ namespace NorteTra.MobileOAM.Tests
                 RedirectStandardInput = true, RedirectStandardOutput = true, RedirectStandardError = true
             };
             start.Environment["HOME"] = home;
-            // StartupHook (AccountJobsTests.cs) adds the typed line "launch LINK".
+            // StartupHook (above) adds the typed line "launch LINK".
             start.Environment["DOTNET_STARTUP_HOOKS"] = typeof(Phone).Assembly.Location;
             using (var device = Process.Start(start))
             {
