@@ -93,7 +93,7 @@ namespace NorteTra.MobileOAM.Client.Android.CustomCells
 
             switch (linkType)
             {
-                // VariableFlip and Range links carry this row's key and object to the target
+                // WithObject and Web links carry this row's key and object to the target
                 // screen. The old entry is removed before the add, because adding a key that
                 // already exists throws.
                 case (FormFieldLinkType.WithObject):

@@ -65,8 +65,6 @@ namespace NorteTra.MobileOAM.Client.Android.CustomCells
                             textBox.InputType = InputTypes.ClassNumber | InputTypes.NumberFlagDecimal;
                             break;
                         case FormFieldPreferredKeyboard.WebsiteUrl:
-                            // The phone keyboard choice maps to a URI text variation here, not to
-                            // a phone input class.
                             textBox.InputType = InputTypes.ClassText | InputTypes.TextVariationUri;
                             break;
                         case FormFieldPreferredKeyboard.GeneralText:

@@ -16,7 +16,7 @@ namespace NorteTra.MobileOAM.Client.Android.Services
         public AndroidNetworkService()
         {
             // The context is captured once at construction, so a service built before the launcher
-            // activity sets it keeps null and always reports NotReachable.
+            // activity sets it keeps null and always reports NotConnected.
             _activeContext = NorteTra.MobileOAM.Client.Android.Activities.MainLauncherActivity.OAMAppContext;
         }
         
@@ -31,7 +31,7 @@ namespace NorteTra.MobileOAM.Client.Android.Services
             var connectivityManager = _activeContext.GetSystemService(Context.ConnectivityService) as ConnectivityManager;
 
             // ActiveNetworkInfo is null when no network is active, which ToNetworkStatus maps to
-            // NotReachable.
+            // NotConnected.
             return ToNetworkStatus(connectivityManager.ActiveNetworkInfo);
         }
 
