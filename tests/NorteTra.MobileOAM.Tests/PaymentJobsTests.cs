@@ -141,5 +141,15 @@ namespace NorteTra.MobileOAM.Tests
             Assert.Contains("== Payments [PaymentSiteActivity] ==", t);
             Assert.Contains("Do you want to leave this payment session?", Phone.Last(t));
         }
+
+        [Fact]
+        public void AutoPayAmountChangedIsReadBackAtNextSignIn()
+        {
+            string[] open = { "tap Payment Info", "tap AutoPay Preferences" };
+            var t = Phone.Run(Phone.With(Phone.With(Phone.With(Phone.SignInPrepaid, open), "tap Amount", "tap $50", "tap Payment Method", "tap Saved Payment Methods", "tap Save AutoPay", "tap OK", "tap Logout"),
+                Phone.With(Phone.SignInPrepaid, open)));
+            Assert.Contains("] Amount | $30", t);
+            Assert.Contains("] Amount | $50", Phone.Last(t));
+        }
     }
 }
