@@ -218,8 +218,6 @@ namespace Android.App
     public class Fragment : Java.Lang.Object
     {
         public string Tag { get; internal set; }
-        public int Id { get; internal set; }
-        public Activity Activity { get; internal set; }
     }
 
     public sealed class FragmentManager : Java.Lang.Object
@@ -256,9 +254,7 @@ namespace Android.App
             {
                 throw new ArgumentException("No view found for id 0x" + containerViewId.ToString("x") + " for fragment " + fragment.GetType().Name);
             }
-            fragment.Id = containerViewId;
             fragment.Tag = tag;
-            fragment.Activity = _activity;
             _fragments.Add(fragment);
         }
     }
@@ -295,7 +291,6 @@ namespace Android.App
         public int Id { get; internal set; }
         public string ContentTitle { get; private set; }
         public string ContentText { get; private set; }
-        public int SmallIcon { get; private set; }
         public bool AutoCancel { get; private set; }
         public PendingIntent ContentIntent { get; private set; }
 
@@ -313,7 +308,6 @@ namespace Android.App
 
             public Builder SetSmallIcon(int icon)
             {
-                _notification.SmallIcon = icon;
                 return this;
             }
 
@@ -362,9 +356,6 @@ namespace Android.App
     [Flags]
     public enum PendingIntentFlags
     {
-        OneShot = 1073741824,
-        CancelCurrent = 268435456,
-        UpdateCurrent = 134217728
     }
 
     public sealed class PendingIntent : Java.Lang.Object

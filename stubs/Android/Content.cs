@@ -88,7 +88,6 @@ namespace Android.Content
     [Flags]
     public enum ActivityFlags
     {
-        ClearTop = 0x04000000,
         NewTask = 0x10000000
     }
 
@@ -203,11 +202,6 @@ namespace Android.Content
             return _extras.Get(name) as string;
         }
 
-        public string[] GetStringArrayExtra(string name)
-        {
-            return _extras.Get(name) as string[];
-        }
-
         public int GetIntExtra(string name, int defaultValue)
         {
             var value = _extras.Get(name);
@@ -279,7 +273,6 @@ namespace Android.Content.PM
     public enum ScreenOrientation
     {
         Unspecified = -1,
-        Landscape = 0,
         Portrait = 1
     }
 
@@ -293,12 +286,10 @@ namespace Android.Content.PM
     [Flags]
     public enum PackageInfoFlags
     {
-        Activities = 1
     }
 
     public sealed class PackageInfo : Java.Lang.Object
     {
-        public string PackageName { get; internal set; }
         public string VersionName { get; internal set; }
     }
 
@@ -311,7 +302,7 @@ namespace Android.Content.PM
         /// </summary>
         public PackageInfo GetPackageInfo(string packageName, PackageInfoFlags flags)
         {
-            return new PackageInfo { PackageName = packageName, VersionName = Host.VersionName };
+            return new PackageInfo { VersionName = Host.VersionName };
         }
     }
 }

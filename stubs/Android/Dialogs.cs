@@ -14,8 +14,7 @@ namespace Android.Content
     public enum DialogButtonType
     {
         Positive = -1,
-        Negative = -2,
-        Neutral = -3
+        Negative = -2
     }
 
     public class DialogClickEventArgs : EventArgs
@@ -64,16 +63,6 @@ namespace Android.App
         public void SetContentView(View view)
         {
             ContentView = view;
-        }
-
-        public View FindViewById(int id)
-        {
-            return ContentView == null ? null : ContentView.FindViewById(id);
-        }
-
-        public T FindViewById<T>(int id) where T : View
-        {
-            return (T)FindViewById(id);
         }
 
         public virtual void Show()

@@ -36,21 +36,16 @@ namespace Android.Graphics
     public enum TypefaceStyle
     {
         Normal = 0,
-        Bold = 1,
-        Italic = 2,
-        BoldItalic = 3
+        Bold = 1
     }
 
     public class Typeface : Java.Lang.Object
     {
-        private static readonly Typeface _sansSerif = new Typeface("sans-serif");
+        private static readonly Typeface _sansSerif = new Typeface();
 
-        private Typeface(string name)
+        private Typeface()
         {
-            Name = name;
         }
-
-        public string Name { get; private set; }
 
         public static Typeface SansSerif { get { return _sansSerif; } }
 
@@ -60,7 +55,7 @@ namespace Android.Graphics
         public static Typeface CreateFromAsset(AssetManager mgr, string path)
         {
             mgr.Open(path).Dispose();
-            return new Typeface(path);
+            return new Typeface();
         }
     }
 
@@ -104,9 +99,6 @@ namespace Android.Graphics
 
         public enum Config
         {
-            Alpha8,
-            Rgb565,
-            Argb4444,
             Argb8888
         }
     }
@@ -152,11 +144,8 @@ namespace Android.Graphics
 
     public class Paint : Java.Lang.Object
     {
-        public ColorFilter ColorFilter { get; private set; }
-
         public ColorFilter SetColorFilter(ColorFilter filter)
         {
-            ColorFilter = filter;
             return filter;
         }
     }
@@ -167,24 +156,14 @@ namespace Android.Graphics
     {
         public PorterDuffColorFilter(Color srcColor, PorterDuff.Mode mode)
         {
-            Color = srcColor;
-            Mode = mode;
         }
-
-        public Color Color { get; private set; }
-        public PorterDuff.Mode Mode { get; private set; }
     }
 
     public class PorterDuff : Java.Lang.Object
     {
         public enum Mode
         {
-            Clear,
-            Src,
-            Dst,
-            SrcOver,
-            Multiply,
-            Screen
+            Multiply
         }
     }
 }
@@ -197,8 +176,6 @@ namespace Android.Graphics.Drawables
 
         public virtual int IntrinsicHeight { get { return -1; } }
 
-        public Color? TintColor { get; private set; }
-
         /// <summary>
         /// A BitmapDrawable, or null when the stream holds nothing decodable.
         /// </summary>
@@ -210,7 +187,6 @@ namespace Android.Graphics.Drawables
 
         public void SetColorFilter(Color color, PorterDuff.Mode mode)
         {
-            TintColor = color;
         }
     }
 

@@ -3,7 +3,7 @@
 // notifications, registered receivers, the UI thread's queue, system service state) and is how
 // a host program (stubs/Device, tests) starts the app, drives it and reads what it shows:
 //   CreateApplication, Start, Pump, Back; CurrentActivity, BackStack, Dialogs, Toasts,
-//   Notifications, ExternalIntents, LogLines, AnalyticsHits; Online, SetLocationProvider,
+//   Notifications, ExternalIntents, LogLines, AnalyticsHits; Online,
 //   PushLocation, Contacts, DeliverPush, OpenNotification, SystemSettings, CanHandleExternal.
 // Views are driven through their own members: View.PerformClick, EditText.TypeText,
 // TextView.PerformEditorAction, View.RequestFocus, ListView.PerformItemClick,
@@ -23,7 +23,6 @@ using Android.Content.Res;
 using Android.Locations;
 using Android.Net;
 using Android.Runtime;
-using Android.Util;
 using Android.Views;
 using Android.Widget;
 
@@ -106,8 +105,6 @@ namespace Android.App
         /// false, StartActivity throws ActivityNotFoundException. Unset: every intent is handled.
         /// </summary>
         public static Func<Intent, bool> CanHandleExternal { get; set; }
-
-        public static DisplayMetrics DisplayMetrics { get { return Resources.DisplayMetrics; } }
 
         // ---- What the app shows and did ----
 
@@ -262,11 +259,6 @@ namespace Android.App
             {
                 Post(action);
             }
-        }
-
-        public static void SetLocationProvider(string provider, bool enabled)
-        {
-            RunOnUiThread(() => _locationManager.SetProviderEnabled(provider, enabled));
         }
 
         /// <summary>

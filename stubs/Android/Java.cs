@@ -10,13 +10,11 @@ using System.Reflection;
 namespace Java.Lang
 {
     /// <summary>
-    /// Root of every platform object. There is no Java VM here, so the handle is always zero.
+    /// Root of every platform object.
     /// </summary>
     public class Object : global::Android.Runtime.IJavaObject, IDisposable
     {
         public Object() { }
-
-        public IntPtr Handle { get { return IntPtr.Zero; } }
 
         public Class Class { get { return Class.FromType(GetType()); } }
 

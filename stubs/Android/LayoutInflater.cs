@@ -33,12 +33,6 @@ namespace Android.Views
             _context = context;
         }
 
-        public static LayoutInflater From(Context context)
-        {
-            var activity = context as Activity;
-            return activity != null ? activity.LayoutInflater : new LayoutInflater(context);
-        }
-
         public View Inflate(int resource, ViewGroup root)
         {
             return Inflate(resource, root, root != null);

@@ -1,6 +1,6 @@
-// Stand-in for Android.Locations: the LocationManager the app asks for fixes. Its providers
-// and the fixes they deliver are set by the host (Android.App.Host.SetLocationProvider and
-// PushLocation); a fix goes to the listeners of its provider and becomes its last known one.
+// Stand-in for Android.Locations: the LocationManager the app asks for fixes. The fixes its
+// providers deliver are set by the host (Android.App.Host.PushLocation); a fix goes to the
+// listeners of its provider and becomes its last known one.
 using System;
 using System.Collections.Generic;
 using System.Linq;
@@ -12,9 +12,6 @@ namespace Android.Locations
 {
     public enum Availability
     {
-        OutOfService = 0,
-        TemporarilyUnavailable = 1,
-        Available = 2
     }
 
     public interface ILocationListener : IJavaObject
@@ -73,24 +70,6 @@ namespace Android.Locations
         public void RemoveUpdates(ILocationListener listener)
         {
             _listeners.RemoveAll(l => l.Value == listener);
-        }
-
-        internal void SetProviderEnabled(string provider, bool enabled)
-        {
-            if (enabled ? _enabled.Add(provider) : _enabled.Remove(provider))
-            {
-                foreach (var listener in ListenersOf(provider))
-                {
-                    if (enabled)
-                    {
-                        listener.OnProviderEnabled(provider);
-                    }
-                    else
-                    {
-                        listener.OnProviderDisabled(provider);
-                    }
-                }
-            }
         }
 
         /// <summary>

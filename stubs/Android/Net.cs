@@ -6,8 +6,6 @@ namespace Android.Net
 {
     public abstract class Uri : Java.Lang.Object
     {
-        public abstract string Scheme { get; }
-
         public static Uri Parse(string uriString)
         {
             return new StringUri(uriString);
@@ -20,15 +18,6 @@ namespace Android.Net
             public StringUri(string uri)
             {
                 _uri = uri;
-            }
-
-            public override string Scheme
-            {
-                get
-                {
-                    var colon = _uri.IndexOf(':');
-                    return colon > 0 ? _uri.Substring(0, colon) : null;
-                }
             }
 
             public override string ToString()

@@ -9,24 +9,16 @@ namespace Android.Runtime
 {
     public interface IJavaObject : IDisposable
     {
-        IntPtr Handle { get; }
     }
 
     public enum JniHandleOwnership
     {
-        DoNotTransfer = 0,
-        TransferLocalRef = 1,
-        TransferGlobalRef = 2
+        DoNotTransfer = 0
     }
 
     [AttributeUsage(AttributeTargets.Class | AttributeTargets.Interface | AttributeTargets.Method | AttributeTargets.Constructor | AttributeTargets.Field | AttributeTargets.Property, AllowMultiple = false)]
     public sealed class RegisterAttribute : Attribute
     {
-        public RegisterAttribute(string name)
-        {
-            Name = name;
-        }
-
         public RegisterAttribute(string name, string signature, string connector)
         {
             Name = name;
@@ -128,11 +120,7 @@ namespace Android.OS
 
     public enum BuildVersionCodes
     {
-        IceCreamSandwich = 14,
-        IceCreamSandwichMr1 = 15,
         JellyBean = 16,
-        JellyBeanMr1 = 17,
-        JellyBeanMr2 = 18,
         Kitkat = 19
     }
 

@@ -12,7 +12,6 @@ namespace Android.Text
     {
         ClassText = 1,
         ClassNumber = 2,
-        ClassPhone = 3,
         TextVariationUri = 16,
         TextVariationEmailAddress = 32,
         TextVariationPassword = 128,

@@ -25,15 +25,12 @@ namespace Android.Views
     public enum DescendantFocusability
     {
         BeforeDescendants = 131072,
-        AfterDescendants = 262144,
-        BlocksDescendants = 393216
+        AfterDescendants = 262144
     }
 
     [Flags]
     public enum SoftInput
     {
-        StateUnspecified = 0,
-        AdjustResize = 16,
         AdjustPan = 32
     }
 
@@ -44,8 +41,7 @@ namespace Android.Views
 
     public enum KeyEventActions
     {
-        Down = 0,
-        Up = 1
+        Down = 0
     }
 
     public class KeyEvent : Java.Lang.Object
@@ -97,12 +93,9 @@ namespace Android.Views
         public bool HasFocus { get; private set; }
         public int Width { get; internal set; }
         public int Height { get; internal set; }
-        public int PaddingLeft { get; private set; }
         public int PaddingTop { get; private set; }
         public int PaddingRight { get; private set; }
         public int PaddingBottom { get; private set; }
-        public Drawable Background { get; private set; }
-        public int BackgroundResource { get; private set; }
 
         public Resources Resources { get { return Host.Resources; } }
 
@@ -135,7 +128,6 @@ namespace Android.Views
 
         public void SetPadding(int left, int top, int right, int bottom)
         {
-            PaddingLeft = left;
             PaddingTop = top;
             PaddingRight = right;
             PaddingBottom = bottom;
@@ -143,20 +135,14 @@ namespace Android.Views
 
         public void SetBackgroundDrawable(Drawable background)
         {
-            Background = background;
-            BackgroundResource = 0;
         }
 
         public void SetBackgroundResource(int resid)
         {
-            Background = null;
-            BackgroundResource = resid;
         }
 
         public void SetBackgroundColor(Color color)
         {
-            Background = null;
-            BackgroundResource = 0;
         }
 
         /// <summary>
@@ -206,14 +192,6 @@ namespace Android.Views
         {
             Host.MoveFocus(this);
             return true;
-        }
-
-        public void ClearFocus()
-        {
-            if (HasFocus)
-            {
-                Host.MoveFocus(null);
-            }
         }
 
         internal void SetFocused(bool hasFocus)
@@ -324,11 +302,8 @@ namespace Android.Views
     {
         internal Window() { }
 
-        public SoftInput SoftInputMode { get; private set; }
-
         public void SetSoftInputMode(SoftInput mode)
         {
-            SoftInputMode = mode;
         }
     }
 
@@ -362,12 +337,6 @@ namespace Android.Views.InputMethods
 {
     public enum ImeAction
     {
-        Unspecified = 0,
-        None = 1,
-        Go = 2,
-        Search = 3,
-        Send = 4,
-        Next = 5,
-        Done = 6
+        Send = 4
     }
 }

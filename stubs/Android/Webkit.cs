@@ -23,7 +23,6 @@ namespace Android.Webkit
         }
 
         public WebSettings Settings { get; private set; }
-        public WebChromeClient ChromeClient { get; private set; }
         public bool IsDestroyed { get; private set; }
 
         /// <summary>
@@ -43,7 +42,6 @@ namespace Android.Webkit
 
         public void SetWebChromeClient(WebChromeClient client)
         {
-            ChromeClient = client;
         }
 
         /// <summary>

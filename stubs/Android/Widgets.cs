@@ -34,9 +34,6 @@ namespace Android.Widget
         public string Hint { get; set; }
         public ImeAction ImeOptions { get; set; }
         public InputTypes InputType { get; set; }
-        public Typeface Typeface { get; private set; }
-        public TypefaceStyle TypefaceStyle { get; private set; }
-        public Color TextColor { get; private set; }
 
         public event EventHandler<TextChangedEventArgs> TextChanged;
         public event EventHandler<AfterTextChangedEventArgs> AfterTextChanged;
@@ -60,13 +57,10 @@ namespace Android.Widget
 
         public void SetTypeface(Typeface tf, TypefaceStyle style)
         {
-            Typeface = tf;
-            TypefaceStyle = style;
         }
 
         public void SetTextColor(Color color)
         {
-            TextColor = color;
         }
 
         /// <summary>
@@ -80,7 +74,6 @@ namespace Android.Widget
         public enum BufferType
         {
             Normal,
-            Spannable,
             Editable
         }
 
@@ -92,7 +85,6 @@ namespace Android.Widget
             }
 
             public ImeAction ActionId { get; private set; }
-            public bool Handled { get; set; }
         }
     }
 
@@ -164,13 +156,10 @@ namespace Android.Widget
             }
         }
 
-        public Drawable ButtonDrawable { get; private set; }
-
         public event EventHandler<CheckedChangeEventArgs> CheckedChange;
 
         public void SetButtonDrawable(Drawable d)
         {
-            ButtonDrawable = d;
         }
 
         public virtual void Toggle()
@@ -283,14 +272,7 @@ namespace Android.Widget
 
         public enum ScaleType
         {
-            Matrix,
-            FitXy,
-            FitStart,
-            FitCenter,
-            FitEnd,
-            Center,
-            CenterCrop,
-            CenterInside
+            FitCenter
         }
     }
 
@@ -322,8 +304,6 @@ namespace Android.Widget
     {
         public RadioGroup(Context context) : base(context) { }
 
-        public int CheckedRadioButtonId { get; private set; } = NoId;
-
         public event EventHandler<CheckedChangeEventArgs> CheckedChange;
 
         internal void ChildCheckedChanged(RadioButton button)
@@ -340,7 +320,6 @@ namespace Android.Widget
                     other.Checked = false;
                 }
             }
-            CheckedRadioButtonId = button.Id;
             CheckedChange?.Invoke(this, new CheckedChangeEventArgs(button.Id));
         }
 
@@ -383,8 +362,6 @@ namespace Android.Widget
         public int Month { get; private set; }
         public int DayOfMonth { get; private set; }
 
-        public bool DayVisible { get { return mDaySpinner.Visibility == ViewStates.Visible; } }
-
         public void UpdateDate(int year, int month, int dayOfMonth)
         {
             Year = year;
@@ -404,18 +381,16 @@ namespace Android.Widget
     /// </summary>
     public class Toast : Java.Lang.Object
     {
-        private Toast(string text, ToastLength duration)
+        private Toast(string text)
         {
             Text = text;
-            Duration = duration;
         }
 
         public string Text { get; private set; }
-        public ToastLength Duration { get; private set; }
 
         public static Toast MakeText(Context context, string text, ToastLength duration)
         {
-            return new Toast(text, duration);
+            return new Toast(text);
         }
 
         public void Show()

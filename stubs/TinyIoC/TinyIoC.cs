@@ -40,14 +40,6 @@ namespace TinyIoC
         }
 
         /// <summary>
-        /// Throws InvalidOperationException when the type can't be resolved.
-        /// </summary>
-        public T Resolve<T>() where T : class
-        {
-            return (T)Resolve(typeof(T));
-        }
-
-        /// <summary>
         /// Answers false, and null, where Resolve would throw.
         /// </summary>
         public bool TryResolve<T>(out T resolvedType) where T : class

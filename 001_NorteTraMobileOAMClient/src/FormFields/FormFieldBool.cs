@@ -15,21 +15,12 @@ namespace NorteTra.MobileOAM.Client.FormFields
 
         public event EventHandler Toggled;
 
-        /// <summary>
-        /// The texts for the two states, such as "Yes" and "No".
-        /// </summary>
-        public string OnText { get; private set; }
-
-        public string OffText { get; private set; }
-
         public FormFieldBool(Action inspectState, string onText, string offText) : this(inspectState, null, onText, offText)
         {
         }
 
         public FormFieldBool(Action inspectState, Func<bool> isVisible, string onText = null, string offText = null) : base(isVisible, inspectState)
         {
-            OnText = onText;
-            OffText = offText;
         }
 
         public bool Value

@@ -1,7 +1,7 @@
 // Stand-in for Google Play services' Maps for Android (Android.Gms.Maps, Android.Gms.Maps.Model)
 // and its availability check (Android.Gms.Common), in the shape of the old Xamarin binding the
 // app was written against (MapFragment.Map, Invoke* option setters, InfoWindowClickEventArgs.P0).
-// Only the members the app calls. Nothing is drawn: a map keeps its markers and camera, and a
+// Only the members the app calls. Nothing is drawn: a map keeps its markers, and a
 // host taps a marker's info window with GoogleMap.ClickInfoWindow. Whether Play services are
 // installed is Android.App.Host.PlayServicesAvailable.
 using System;
@@ -14,41 +14,34 @@ namespace Android.Gms.Maps
 {
     public class GoogleMapOptions : Java.Lang.Object
     {
-        public int MapType { get; private set; } = GoogleMap.MapTypeNormal;
-        public bool ZoomControlsEnabled { get; private set; } = true;
-        public bool CompassEnabled { get; private set; } = true;
-
         public GoogleMapOptions InvokeMapType(int mapType)
         {
-            MapType = mapType;
             return this;
         }
 
         public GoogleMapOptions InvokeZoomControlsEnabled(bool enabled)
         {
-            ZoomControlsEnabled = enabled;
             return this;
         }
 
         public GoogleMapOptions InvokeCompassEnabled(bool enabled)
         {
-            CompassEnabled = enabled;
             return this;
         }
     }
 
     public class MapFragment : Fragment
     {
-        private MapFragment(GoogleMapOptions options)
+        private MapFragment()
         {
-            Map = new GoogleMap(options ?? new GoogleMapOptions());
+            Map = new GoogleMap();
         }
 
         public GoogleMap Map { get; private set; }
 
         public static MapFragment NewInstance(GoogleMapOptions options)
         {
-            return new MapFragment(options);
+            return new MapFragment();
         }
     }
 
@@ -58,19 +51,9 @@ namespace Android.Gms.Maps
 
         private readonly List<Marker> _markers = new List<Marker>();
 
-        internal GoogleMap(GoogleMapOptions options)
-        {
-            MapType = options.MapType;
-        }
+        internal GoogleMap() { }
 
-        public int MapType { get; set; }
         public bool MyLocationEnabled { get; set; }
-
-        /// <summary>
-        /// Where the camera looks, and its zoom.
-        /// </summary>
-        public LatLng CameraTarget { get; private set; }
-        public float CameraZoom { get; private set; }
 
         public IReadOnlyList<Marker> Markers { get { return _markers; } }
 
@@ -89,8 +72,6 @@ namespace Android.Gms.Maps
 
         public void MoveCamera(CameraUpdate update)
         {
-            CameraTarget = update.Target;
-            CameraZoom = update.Zoom;
         }
 
         /// <summary>
@@ -114,21 +95,14 @@ namespace Android.Gms.Maps
 
     public sealed class CameraUpdate : Java.Lang.Object
     {
-        internal CameraUpdate(LatLng target, float zoom)
-        {
-            Target = target;
-            Zoom = zoom;
-        }
-
-        internal LatLng Target { get; private set; }
-        internal float Zoom { get; private set; }
+        internal CameraUpdate() { }
     }
 
     public static class CameraUpdateFactory
     {
         public static CameraUpdate NewLatLngZoom(LatLng latLng, float zoom)
         {
-            return new CameraUpdate(latLng, zoom);
+            return new CameraUpdate();
         }
     }
 }
@@ -157,19 +131,14 @@ namespace Android.Gms.Maps.Model
 
     public sealed class BitmapDescriptor : Java.Lang.Object
     {
-        internal BitmapDescriptor(string assetName)
-        {
-            AssetName = assetName;
-        }
-
-        public string AssetName { get; private set; }
+        internal BitmapDescriptor() { }
     }
 
     public static class BitmapDescriptorFactory
     {
         public static BitmapDescriptor FromAsset(string assetName)
         {
-            return new BitmapDescriptor(assetName);
+            return new BitmapDescriptor();
         }
     }
 
@@ -178,7 +147,6 @@ namespace Android.Gms.Maps.Model
         public LatLng Position { get; private set; }
         public string Title { get; private set; }
         public string Snippet { get; private set; }
-        public BitmapDescriptor Icon { get; private set; }
 
         public MarkerOptions SetPosition(LatLng position)
         {
@@ -200,7 +168,6 @@ namespace Android.Gms.Maps.Model
 
         public MarkerOptions InvokeIcon(BitmapDescriptor icon)
         {
-            Icon = icon;
             return this;
         }
     }
@@ -212,13 +179,11 @@ namespace Android.Gms.Maps.Model
             Position = options.Position;
             Title = options.Title;
             Snippet = options.Snippet;
-            Icon = options.Icon;
         }
 
         public LatLng Position { get; set; }
         public string Title { get; set; }
         public string Snippet { get; set; }
-        public BitmapDescriptor Icon { get; private set; }
     }
 }
 
