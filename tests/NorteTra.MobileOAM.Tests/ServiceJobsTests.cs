@@ -111,6 +111,17 @@ namespace NorteTra.MobileOAM.Tests
         }
 
         [Fact]
+        public void AppSettingsTurnsPushOffAndOn()
+        {
+            var t = Phone.Run("tap App Settings", "tap Push Notifications", "push Outage nearby", "tap Push Notifications", "push Outage restored");
+            Assert.Contains("== Settings [SettingsActivity] ==\n  Settings\n  [0] [x] Push Notifications\n>", t);
+            Assert.Contains("[0] [ ] Push Notifications\n  push registration: off", t);
+            Assert.DoesNotContain("Outage nearby", t.Substring(t.IndexOf("> push Outage nearby") + 20));
+            Assert.Contains("[0] [x] Push Notifications\n  push registration: on", t);
+            Assert.Contains("status bar: FCP: Outage restored", Phone.Last(t));
+        }
+
+        [Fact]
         public void ReviewPromptAtSignOutAndAnswersAreKept()
         {
             var home = Phone.NewHome();

@@ -36,6 +36,11 @@ namespace NorteTra.MobileOAM.Client.ViewModels
             PushAllowedField.PropertyChanged += PushAllowedField_PropertyChanged;
         }
 
+        public override string Title
+        {
+            get { return TITLE; }
+        }
+
         /// <summary>
         /// Any property change on the field re-applies the current Value, so registration calls can
         /// repeat for the same setting.

@@ -59,6 +59,7 @@ namespace NorteTra.MobileOAM.Client.Android.Activities
             ClientBootstrapper.RegisterToContainer<IViewService, AndroidViewService>();
             ClientBootstrapper.RegisterToContainer<IPlatformService, AndroidPlatformService>();
             ClientBootstrapper.RegisterToContainer<IAnalyticService, AndroidAnalyticService>();
+            ClientBootstrapper.RegisterToContainer<IUrbanAirshipService, AndroidUrbanAirshipService>();
 
             var analyticService = ClientBootstrapper.ResolveFromContainer<IAnalyticService>();
             analyticService.StartService();

@@ -19,7 +19,7 @@ namespace NorteTra.MobileOAM.Client.Android.Activities
         /// The fields are listed in the order they show on the root menu.
         /// </summary>
         public RootNavigationActivity(RootNavigationView view)
-            : base(view.ViewModel, view.ViewModel.RenewalInformationField, view.ViewModel.RenewalLink, view.ViewModel.LoginLink, view.ViewModel.YourAccountLink, view.ViewModel.EnrollLink, view.ViewModel.PayNowLink, view.ViewModel.BillingPaymentInfoLink, view.ViewModel.UsageLink, view.ViewModel.ReferralsLink, view.ViewModel.ManageAlertsLink, view.ViewModel.OutageAlertsLink, view.ViewModel.PaymentLocationsLink, view.ViewModel.NotificationsLink, view.ViewModel.SocialFeedLink, view.ViewModel.HomeServicesLink, view.ViewModel.ContactUsLink, view.ViewModel.MoreLink)
+            : base(view.ViewModel, view.ViewModel.RenewalInformationField, view.ViewModel.RenewalLink, view.ViewModel.LoginLink, view.ViewModel.YourAccountLink, view.ViewModel.EnrollLink, view.ViewModel.PayNowLink, view.ViewModel.BillingPaymentInfoLink, view.ViewModel.UsageLink, view.ViewModel.ReferralsLink, view.ViewModel.ManageAlertsLink, view.ViewModel.OutageAlertsLink, view.ViewModel.PaymentLocationsLink, view.ViewModel.NotificationsLink, view.ViewModel.SocialFeedLink, view.ViewModel.HomeServicesLink, view.ViewModel.ContactUsLink, view.ViewModel.MoreLink, view.ViewModel.SettingsLink)
         {
             _view = view;
             // Keeps a static handle to the most recently built root screen; it is replaced

@@ -56,6 +56,7 @@ namespace NorteTra.MobileOAM.Client.Android.Services
                           { Link.PaymentSiteLink, typeof(PaymentSiteActivity) },
 						  { Link.AutoPay, typeof(AutoPayActivity) },
 						  { Link.More, typeof(MoreActivity) },
+						  { Link.Settings, typeof(SettingsActivity) },
 				          { Link.PaymentMethodDetails, typeof(PaymentMethodDetailsActivity) },
 				          { Link.OutageAlerts, typeof(UtilityOutageActivity) },
 				          { Link.Notifications, typeof(NotificationsActivity) },

@@ -3,13 +3,19 @@ using Android.OS;
 using Android.Util;
 using Android.App;
 using NorteTra.MobileOAM.Client.Android.Activities;
+using NorteTra.MobileOAM.Client.Services;
 
 namespace NorteTra.MobileOAM.Client.Android.Services
 {
-    class AndroidUrbanAirshipService
+    class AndroidUrbanAirshipService : IUrbanAirshipService
     {
         public AndroidUrbanAirshipService()
         {
+        }
+
+        public bool PushNotificationsAllowed
+        {
+            get { return Xamarin.UrbanAirship.Push.PushManager.Shared().IsPushEnabled; }
         }
 
         public void TakeOff()
@@ -32,6 +38,11 @@ namespace NorteTra.MobileOAM.Client.Android.Services
             // Call after TakeOff; enabling push starts registration, which ends in a
             // REGISTRATION_FINISHED broadcast.
             Xamarin.UrbanAirship.Push.PushManager.EnablePush();
+        }
+
+        public void UnregisterForNotifications()
+        {
+            Xamarin.UrbanAirship.Push.PushManager.DisablePush();
         }
     }
     
