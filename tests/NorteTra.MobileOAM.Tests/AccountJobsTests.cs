@@ -68,13 +68,12 @@ namespace NorteTra.MobileOAM.Tests
         [Fact]
         public void YourAccountShowsProfileAndSwitchesAccount()
         {
-            var t = Phone.Run(Phone.With(YourAccount, "tap Select Account", "tap 7000567852", "tap OK"));
+            var t = Phone.Run(Phone.With(YourAccount, "tap Select Account", "tap 7000567852", "tap OK", "back", "tap Pay Current Bill", "tap Scheduled Payments"));
             Assert.Contains("] Profile: John Smith", t);
             Assert.Contains("] Account: 3000123451", t);
             Assert.Contains("Your account has successfully been switched.", t);
-            var screen = Phone.Last(t);
-            Assert.Contains("] Account: 3000567852", screen);
-            Assert.Contains("] Billing Address | PO Box 1414", screen);
+            Assert.Contains("] Account: 3000567852\n  [9] Email | john.smith@example.com\n  [10] Service Address | 88 Westheimer Rd\nHouston, TX 77006\n  [11] Billing Address | PO Box 1414", t);
+            Assert.Contains("] No scheduled payments were found.", Phone.Last(t));
         }
 
         [Fact]

@@ -9,7 +9,7 @@ using NorteTra.MobileOAM.Entity.Utility;
 
 namespace NorteTra.MobileOAM.Client.ViewModels
 {
-	public class LoginViewModel : BaseViewModel
+	public class LoginViewModel : BaseSharedUpdateViewModel
 	{
 		#region Content
 
@@ -62,7 +62,6 @@ namespace NorteTra.MobileOAM.Client.ViewModels
 
 		#region Variables
 
-		private IDataAccess _dataAccess;
 	    private IPlatformService _platformService;
 	    private INavigationService _navigationService;
 
@@ -87,7 +86,7 @@ namespace NorteTra.MobileOAM.Client.ViewModels
         #region Public Methods
 
         public LoginViewModel(IContextService contextService, INetworkService networkService, IDataAccess dataAccess, IAnalyticService analyticService, IBrandingService brandingService, IPlatformService platformService, INavigationService navigationService)
-            : base(contextService, networkService, analyticService, brandingService)
+            : base(contextService, networkService, dataAccess, analyticService, brandingService)
         {
             _dataAccess = dataAccess;
 		    _platformService = platformService;
@@ -195,77 +194,6 @@ namespace NorteTra.MobileOAM.Client.ViewModels
         {
             _contextService.SaveAsCurrentProfile(profile);
         }
-
-        internal void ContextSaveAccount(OAMAccount account)
-        {
-            _contextService.SaveAsCurrentAccount(account);
-			_contextService.SaveAsEligibilityForRenewal(account);
-			
-			//load payment stuff
-			if (account.AccountType != OAMAccountType.Renewals)
-			{
-				//Check payment service availability first
-				_dataAccess.isPaymentProcessorAvailable(isAvailable =>
-				                                        {
-					                                        _contextService.isPaymentServiceAvailable = isAvailable;
-				                                        });
-				if (_contextService.CurrentPaymentSession != null)
-				{
-					_dataAccess.GetPaymentMethods(_contextService.CurrentPaymentSession, _contextService.CurrentAccount, new CancelableAction<PPCPaymentResponse>(LoadPaymentMethodsFinished), true);
-					_dataAccess.GetScheduledPayments(_contextService.CurrentPaymentSession, _contextService.CurrentAccount, new CancelableAction<PPCPaymentResponse>(LoadScheduledPaymentsFinished), true);
-					_dataAccess.GetAutoPaySetting(_contextService.CurrentPaymentSession, _contextService.CurrentAccount, LoadAutopaySettingFinished);
-
-					if(account.EnrolledInAutoPay)
-						_dataAccess.GetAutoPaySetting(_contextService.CurrentPaymentSession, _contextService.CurrentAccount, ContextSaveAutoPayMethod);
-				}
-			}
-        }
-
-	    private void LoadPaymentMethodsFinished(PPCPaymentResponse response)
-	    {
-		    if (response.DidSucceed) _contextService.PaymentMethods = (PPCPaymentMethod[])response.ReturnedObject;
-        }
-
-	    private void LoadScheduledPaymentsFinished(PPCPaymentResponse response)
-	    {
-		    if (response.DidSucceed) _contextService.ScheduledPayments = (PPCScheduledPayment[])response.ReturnedObject;
-        }
-
-	    private void ContextSaveAutoPayMethod(PPCPaymentResponse obj)
-	    {
-		    if (obj.DidSucceed && obj.ReturnedObject is PPCAutoPay)
-		    {
-			    var AutoPaySetting = obj.ReturnedObject as PPCAutoPay;
-			    _contextService.AutoPaymentMethod = AutoPaySetting.PaymentMethod;
-			    _contextService.CurrentPaymentSession.AutoPayID = AutoPaySetting.AutoPayID;
-			    _contextService.CurrentAccount.EnrolledInAutoPay = true;
-		    }
-	    }
-
-		private void LoadAutopaySettingFinished(PPCPaymentResponse response)
-		{
-			if (response.DidSucceed)
-			{
-				if (response.ReturnedObject == null)
-				{
-					_contextService.AutoPaymentMethod = null;
-					_contextService.CurrentPaymentSession.AutoPayID = 0;
-					_contextService.CurrentAccount.EnrolledInAutoPay = false;
-				}
-				else
-				{
-					_contextService.AutoPaymentMethod = (response.ReturnedObject as PPCAutoPay).PaymentMethod;
-					_contextService.CurrentPaymentSession.AutoPayID = (response.ReturnedObject as PPCAutoPay).AutoPayID;
-					_contextService.CurrentAccount.EnrolledInAutoPay = true;
-				}
-			}
-			else
-			{
-				_contextService.AutoPaymentMethod = null;
-				_contextService.CurrentPaymentSession.AutoPayID = 0;
-				_contextService.CurrentAccount.EnrolledInAutoPay = false;
-			}
-		}
 
 	    internal void ContextSaveRAFAccumulators(RAFAccumulators accumulators)
         {

@@ -166,7 +166,7 @@ namespace NorteTra.MobileOAM.Client.ViewModels
         {
             if (account != null)
             {
-                _contextService.SaveAsCurrentAccount(account);
+                ContextSaveAccount(account);
             }
             
             return (account != null);

@@ -257,7 +257,7 @@ namespace NorteTra.MobileOAM.Client.ViewModels
             // selection is restored instead.
             if (account != null)
             {
-                _contextService.SaveAsCurrentAccount(account);
+                ContextSaveAccount(account);
                 CurrentAccountLabel = SetCurrentAccountLabel();
             }
             else
