@@ -9,7 +9,7 @@ namespace NorteTra.MobileOAM.Tests
         [Fact]
         public void UsageChartGetsTheHistoryAndTheTogglesAndShowsABarsDetail()
         {
-            var t = Phone.Run(Phone.With(Phone.SignInPostpaid, "tap Usage", "tap 6 Months", "tap PriorYearToggle", "follow showdetailatindex:///0"));
+            var t = Phone.Run(Phone.With(Phone.SignInPostpaid, "tap Usage", "tap 6 Months", "tap Prior Year", "follow showdetailatindex:///0"));
             Assert.Contains("page given: javascript:Run('usage,prior,cost,temp,start,end\\n1180,980,142.37,63,", t);
             Assert.Contains("page given: javascript:PivotMonths(6)", t);
             Assert.Contains("page given: javascript:UpdatePriorYearToggle(true)", t);
@@ -20,8 +20,12 @@ namespace NorteTra.MobileOAM.Tests
         [Fact]
         public void PrepaidUsageOpensAMonthsDailyViewAndGoesBackToMonthly()
         {
-            var t = Phone.Run(Phone.With(Phone.SignInPrepaid, "tap Usage", "tap OK", "follow showdetailatindex:///1", "tap OK", "tap MonthlyViewToggle"));
+            var t = Phone.Run(Phone.With(Phone.SignInPrepaid, "tap Usage", "tap OK", "back", "tap Usage", "follow showdetailatindex:///1", "tap OK", "tap Monthly"));
             Assert.Contains("page given: javascript:RunDaily('usage,prior,cost,temp,start,end\\n", t);
+            // Every visit shows the same prepaid months: the one-day shift is not applied again.
+            var months = Regex.Matches(t, @"javascript:Run\('[^']*'\)");
+            Assert.Equal(2, months.Count);
+            Assert.Equal(months[0].Value, months[1].Value);
             Assert.Matches(new Regex(@"\[ \] [A-Z][a-z]{2} \d{4}\n"), t);
             Assert.Contains("page given: javascript:GoToDefault()", Phone.Last(t));
             Assert.Contains("[ ] 6 Months", Phone.Last(t));

@@ -126,10 +126,9 @@ namespace NorteTra.MobileOAM.Client.ViewModels
                     // minus a day to make usage start/end dates match
                     foreach (var usagePoint in _contextService.CurrentAccount.UsageHistory)
                     {
-                        // If OAMUsageDataPoint is a struct, this copies the point so the account's
-                        // stored history keeps its original dates; if it is a class, the shift
-                        // changes the shared objects too.
-                        var pt = usagePoint;
+                        // A copy is shifted, so the account's stored history keeps its original dates.
+                        var pt = new OAMUsageDataPoint { StartDate = usagePoint.StartDate, EndDate = usagePoint.EndDate, Amount = usagePoint.Amount, Cost = usagePoint.Cost,
+                            PriorYearAmount = usagePoint.PriorYearAmount, AverageTemperatureHigh = usagePoint.AverageTemperatureHigh, Description = usagePoint.Description, Interval = usagePoint.Interval };
                         pt.EndDate = pt.EndDate.AddDays(-1);
                         pt.StartDate = pt.StartDate.AddDays(-1);
                         tmpPoints.Add(pt);
