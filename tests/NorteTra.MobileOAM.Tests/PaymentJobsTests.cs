@@ -146,9 +146,12 @@ namespace NorteTra.MobileOAM.Tests
         public void AutoPayAmountChangedIsReadBackAtNextSignIn()
         {
             string[] open = { "tap Payment Info", "tap AutoPay Preferences" };
-            var t = Phone.Run(Phone.With(Phone.With(Phone.With(Phone.SignInPrepaid, open), "tap Amount", "tap $50", "tap Payment Method", "tap Saved Payment Methods", "tap Save AutoPay", "tap OK", "tap Logout"),
-                Phone.With(Phone.SignInPrepaid, open)));
+            var change = Phone.With(Phone.With(Phone.SignInPrepaid, open), "tap Amount", "tap $50", "tap Payment Method", "tap Saved Payment Methods", "tap Save AutoPay", "tap OK");
+            var t = Phone.Run(Phone.With(Phone.With(Phone.With(change, open), "tap Logout"), Phone.With(Phone.SignInPrepaid, open)));
             Assert.Contains("] Amount | $30", t);
+            // Opened again in the same session, the screen holds the amount just saved.
+            var reopened = t.Substring(t.IndexOf("> tap AutoPay Preferences", t.IndexOf("> tap Save AutoPay")));
+            Assert.Contains("] Amount | $50", reopened.Substring(0, reopened.IndexOf("> tap Logout")));
             Assert.Contains("] Amount | $50", Phone.Last(t));
         }
     }

@@ -400,7 +400,12 @@ namespace NorteTra.MobileOAM.Client.ViewModels
 
             if (_contextService.CurrentAccount.AccountType == OAMAccountType.PrePaid)
             {
-                _dataAccess.UpdateAutoPayRechargeAmount(_contextService.CurrentAccount.UtilityAccountNumber, amount, resultingAction);
+                _dataAccess.UpdateAutoPayRechargeAmount(_contextService.CurrentAccount.UtilityAccountNumber, amount, succeeded =>
+                {
+                    // The amount picker reads the current account, so it keeps the amount sent.
+                    if (succeeded) _contextService.CurrentAccount.AutoPayAmount = amount;
+                    resultingAction(succeeded);
+                });
             }
             else
             {
