@@ -4,7 +4,8 @@ namespace NorteTra.MobileOAM.Client.FormFields
 {
     /// <summary>
     /// A text entry field. Validate runs the validation action given to the constructor, which
-    /// sets Highlight; a field without one is never flagged by Validate.
+    /// sets Highlight; a field without one is never flagged by Validate, and has an ERROR mark
+    /// cleared.
     /// </summary>
     public class FormFieldText : BaseFormField
     {
@@ -96,6 +97,10 @@ namespace NorteTra.MobileOAM.Client.FormFields
             if (_validationAction != null)
             {
                 _validationAction();
+            }
+            else if (Highlight == FormFieldHighlight.ERROR)
+            {
+                Highlight = FormFieldHighlight.NONE;
             }
         }
 
