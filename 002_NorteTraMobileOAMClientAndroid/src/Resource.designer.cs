@@ -1674,6 +1674,9 @@ namespace NorteTra.MobileOAM.Client.Android {
 			// aapt resource value: 0x7F0B009D
 			public const int LinkField_ContentContainer = 2131427485;
 			
+			// aapt resource value: 0x7F0B009E
+			public const int PickerChoiceSubtext = 2131427486;
+			
 			static Id() {
 				global::Android.Runtime.ResourceIdManager.UpdateIdValues();
 			}

@@ -71,6 +71,7 @@ namespace NorteTra.MobileOAM.Tests
             var t = Phone.Run(Phone.With(YourAccount, "tap Select Account", "tap 7000567852", "tap OK", "back", "tap Pay Current Bill", "tap Scheduled Payments"));
             Assert.Contains("] Profile: John Smith", t);
             Assert.Contains("] Account: 3000123451", t);
+            Assert.Contains("[1] Account Number: 7000567852 | 88 Westheimer Rd\nHouston, TX 77006", t);
             Assert.Contains("Your account has successfully been switched.", t);
             Assert.Contains("] Account: 3000567852\n  [9] Email | john.smith@example.com\n  [10] Service Address | 88 Westheimer Rd\nHouston, TX 77006\n  [11] Billing Address | PO Box 1414", t);
             Assert.Contains("] No scheduled payments were found.", Phone.Last(t));
@@ -127,7 +128,7 @@ namespace NorteTra.MobileOAM.Tests
         [Fact]
         public void RegistrationScreenWorksWhenItsLinkIsLaunched()
         {
-            var t = Phone.Run(Phone.With(Phone.With(new[] { "launch Register" }, AddAccount), "type Email=js2@example.com", "type Username=jsmith2", "type Password=Heights#2024",
+            var t = Phone.Run(Phone.With(Phone.With(new[] { "launch Register" }, AddAccount), "tap Submit", "tap OK", "type Email=js2@example.com", "type Username=jsmith2", "type Password=Heights#2024",
                 "tap Submit", "tap OK", "tap Manage Your Account", "type Username=jsmith2", "type Password=Heights#2024", "tap Login"));
             Assert.Contains("[RegistrationActivity]", t);
             Assert.Contains("Thanks for registering, login to manage your account!", t);

@@ -23,7 +23,7 @@ namespace NorteTra.MobileOAM.Client.Android.Dialogs
             view.FindViewById<TextView>(Resource.Id.PickerTitle).Text = field.Label;
 
             var list = view.FindViewById<ListView>(Resource.Id.PickerList);
-            list.Adapter = new PickerChoiceAdapter(activity, field.Options);
+            list.Adapter = new PickerChoiceAdapter(activity, field);
             list.ItemClick += (s, e) =>
             {
                 dialog.Dismiss();
@@ -45,12 +45,14 @@ namespace NorteTra.MobileOAM.Client.Android.Dialogs
         private class PickerChoiceAdapter : BaseAdapter<string>
         {
             private readonly Activity _context;
+            private readonly FormFieldPicker _field;
             private readonly string[] _options;
 
-            public PickerChoiceAdapter(Activity context, string[] options)
+            public PickerChoiceAdapter(Activity context, FormFieldPicker field)
             {
                 _context = context;
-                _options = options;
+                _field = field;
+                _options = field.Options;
             }
 
             public override string this[int position] { get { return _options[position]; } }
@@ -66,6 +68,10 @@ namespace NorteTra.MobileOAM.Client.Android.Dialogs
             {
                 var view = convertView ?? _context.LayoutInflater.Inflate(Resource.Layout.PickerChoice, parent, false);
                 view.FindViewById<TextView>(Resource.Id.PickerChoiceLabel).Text = this[position];
+                // The option's subtext, such as an account's service address, goes under it.
+                var subtext = view.FindViewById<TextView>(Resource.Id.PickerChoiceSubtext);
+                subtext.Text = _field.PickingSubtextDisplayFunc(_field.TypedOptions[position]);
+                subtext.Visibility = string.IsNullOrWhiteSpace(subtext.Text) ? ViewStates.Gone : ViewStates.Visible;
                 return view;
             }
         }
