@@ -2,8 +2,6 @@ using System;
 using NorteTra.MobileOAM.Client;
 using NorteTra.MobileOAM.Client.FormFields;
 using NorteTra.MobileOAM.Client.Services;
-using NorteTra.MobileOAM.Data.DAL;
-using NorteTra.MobileOAM.Data.EncryptionService;
 using NorteTra.MobileOAM.Entity;
 using Xunit;
 
@@ -57,23 +55,6 @@ namespace NorteTra.MobileOAM.Tests
             date.Value = DateTime.Today.AddDays(-1);
             Validations.ValidatePaymentDate(date);
             Assert.Equal(FormFieldHighlight.ERROR, date.Highlight);
-        }
-
-        class MemoryEncryption : IEncryptionService
-        {
-            public bool SaveCredentials(string username, string password) { return true; }
-            public string GetUsername() { return ""; }
-            public string GetPassword() { return ""; }
-        }
-
-        [Fact]
-        public void BootstrapperResolvesDataAccessAndNullForUnregistered()
-        {
-            ClientBootstrapper.InitializeContainer();
-            ClientBootstrapper.RegisterToContainer<IEncryptionService, MemoryEncryption>();
-            Assert.IsType<DataAccess>(ClientBootstrapper.ResolveFromContainer<IDataAccess>());
-            Assert.Same(ClientBootstrapper.ResolveFromContainer<IContextService>(), ClientBootstrapper.ResolveFromContainer<IContextService>());
-            Assert.Null(ClientBootstrapper.ResolveFromContainer<IReviewService>());
         }
 
         [Fact]

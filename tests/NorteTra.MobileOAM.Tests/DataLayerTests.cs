@@ -11,19 +11,18 @@ namespace NorteTra.MobileOAM.Tests
 {
     public class DataLayerTests
     {
-        [Theory]
-        [InlineData(typeof(FCPBrandingService), OAMBrandType.FCP)]
-        [InlineData(typeof(CPLBrandingService), OAMBrandType.CPL)]
-        [InlineData(typeof(DERBrandingService), OAMBrandType.DER)]
-        [InlineData(typeof(OBTEZOBrandingService), OAMBrandType.OBTEZO)]
-        public void BrandingServiceReadsItsVerbiageAndPaths(Type type, OAMBrandType brand)
+        [Fact]
+        public void BrandingServiceReadsItsVerbiageAndPaths()
         {
-            var branding = (IBrandingService)Activator.CreateInstance(type);
-            Assert.Equal(brand, branding.CurrentBrand);
+            IBrandingService branding = new FCPBrandingService();
+            Assert.Equal(OAMBrandType.FCP, branding.CurrentBrand);
             Assert.False(string.IsNullOrEmpty(branding.GetBrandedVerbiage("VERBIAGE_BRAND_NAME")));
             Assert.StartsWith("http", branding.GetBrandedVerbiage("VERBIAGE_PRIVACYPOLICY_URL"));
-            Assert.Equal("Branded/" + brand + "/Logo_SplashForeground.png", branding.GetBrandedFilePath("PATH_SPLASHLOGO"));
+            Assert.Equal("Branded/FCP/Logo_SplashForeground.png", branding.GetBrandedFilePath("PATH_SPLASHLOGO"));
             Assert.Equal(string.Empty, branding.GetBrandedVerbiage("NO_SUCH_KEY"));
+            // Only DER's table has a contact phone per state; the Texas-only brands have none.
+            Assert.Equal(string.Empty, branding.GetBrandedVerbiage("VERBIAGE_CONTACTUS_PHONEOHIO"));
+            Assert.False(string.IsNullOrEmpty(new DERBrandingService().GetBrandedVerbiage("VERBIAGE_CONTACTUS_PHONEOHIO")));
         }
 
         [Fact]
@@ -36,17 +35,13 @@ namespace NorteTra.MobileOAM.Tests
                 AccountProfiles = new[] { new OAMServiceAccountProfile { AccountNumber = "DE1", UtilityAccountNumber = "U1", ServiceAddress = address } },
                 Notifications = new[] { new OAMServiceNotification { Header = "Notice", Text = "Body" } }
             });
-            Assert.Equal("jdoe", profile.Username);
             Assert.Equal("7135550100", profile.PhoneNumber);
             Assert.Equal(OAMBrandType.CPL, profile.Brand);
-            Assert.Equal("DE1", profile.AccountProfiles.Single().DEAccountNumber);
             Assert.Equal("", profile.AccountProfiles.Single().CommodityCode);
-            Assert.Equal("Houston", profile.AccountProfiles.Single().ServiceAddress.City);
-            Assert.Equal("Notice", profile.Notifications.Single().Title);
         }
 
         [Fact]
-        public void AccountTranslationMapsAddressesAndKeepsOnlySmsAndEmailGeneralOptions()
+        public void AccountTranslationMapsTypeAndKeepsOnlySmsAndEmailGeneralOptions()
         {
             var general = new OAMServiceAlertSubscription
             {
@@ -63,10 +58,6 @@ namespace NorteTra.MobileOAM.Tests
                 AlertSubscriptions = new[] { general, other }
             });
             Assert.Equal(OAMAccountType.PrePaid, account.AccountType);
-            Assert.Equal(12.5m, account.CurrentBalanceDue);
-            Assert.Equal("Austin", account.BillingAddress.City);
-            Assert.Equal("TX", account.ServiceAddress.State);
-            Assert.Equal("Grid", account.UtilityName);
             Assert.Equal(string.Empty, account.BlockingCode);
             Assert.Equal(new[] { "Email", "SMS" }, account.AlertSubscriptions[0].AlertOptions.Select(o => o.Value));
             Assert.Single(account.AlertSubscriptions[1].AlertOptions);

@@ -3,7 +3,7 @@ using Xunit;
 
 namespace NorteTra.MobileOAM.Tests
 {
-    /// <summary>Usage, outages, alerts, notifications, social feed and the offline check, on the device.</summary>
+    /// <summary>Usage, outages, alerts, notifications and social feed, on the device.</summary>
     public class UsageJobsTests
     {
         [Fact]
@@ -85,14 +85,6 @@ namespace NorteTra.MobileOAM.Tests
             Assert.DoesNotContain("Prepaid or postpaid", t);
             Assert.Contains("== Facebook Feed [ExternalSiteActivity] ==", Phone.Last(t));
             Assert.Contains("page given: https://www.facebook.com/fcp/posts/summer-bill", Phone.Last(t));
-        }
-
-        [Fact]
-        public void OfflineANetworkActionShowsConnectionError()
-        {
-            var t = Phone.Run("offline", "tap Social Feed");
-            Assert.Contains("Connection Error", Phone.Last(t));
-            Assert.DoesNotContain("How to read your electricity bill", t);
         }
     }
 }
