@@ -200,18 +200,17 @@ namespace NorteTra.MobileOAM.Client.Services
 		}
 
         /// <summary>
-        /// Eligibility is read from the current account's plan, not from the argument, and then the
-        /// argument replaces the current account; a null current account throws a
-        /// NullReferenceException.
+        /// Eligibility is read from the argument's plan, and then the argument replaces the current
+        /// account.
         /// </summary>
         public void SaveAsEligibilityForRenewal(OAMAccount account)
         {
             bool is_IBR_Renewal = false;
-            if (this._currentAccount.PlanInfo != null && this._currentAccount.PlanInfo.IsRenewalEligible)
+            if (account.PlanInfo != null && account.PlanInfo.IsRenewalEligible)
             {
                 // Uses local time; a past end date gives a negative span, which is also under 60
                 // and so still counts as eligible.
-                TimeSpan lastDayToSelectRenewalPlanSpan = (this._currentAccount.PlanInfo.EndDate - DateTime.Now);
+                TimeSpan lastDayToSelectRenewalPlanSpan = (account.PlanInfo.EndDate - DateTime.Now);
                 //Account(Supply point) is eligible for renewal 60 days from the contract end date.
                 if (lastDayToSelectRenewalPlanSpan.TotalDays < 60)
                 {
