@@ -103,9 +103,9 @@ public static void ValidatePaymentAmount(FormFieldText textField, OAMAccountType
         validateAgainstRegex (textField, PAYMENT_REGEX, true);
     }
 
-    // Range checks run only when the format check passed. An optional empty value stays 0 after
-    // the failed parse and is then flagged as below the minimum.
-    if (textField.Highlight == FormFieldHighlight.NONE) {
+    // Range checks run only when the format check passed and a value was entered. An optional
+    // empty value skips the range checks.
+    if (textField.Highlight == FormFieldHighlight.NONE && !string.IsNullOrEmpty (textField.Value)) {
         decimal paymentAmount = 0;
         try {
             paymentAmount = Decimal.Parse (textField.Value);
