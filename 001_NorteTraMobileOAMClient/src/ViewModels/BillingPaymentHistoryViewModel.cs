@@ -100,7 +100,7 @@ namespace NorteTra.MobileOAM.Client.ViewModels
             CurrentBalance = new FormFieldInfoTile(() => { return lastBill > 0; })
             {
                 Label = CURRENTBALANCE_LABEL,
-                SubText = string.Format("{0:C}", contextService.CurrentAccount.CurrentBalanceDue),
+                SubText = contextService.CurrentAccount != null ? string.Format("{0:C}", contextService.CurrentAccount.CurrentBalanceDue) : string.Empty,
             };
 
             // financialEvents is a deferred query, so each enumeration reruns the sort;
