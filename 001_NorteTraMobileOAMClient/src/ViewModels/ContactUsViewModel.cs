@@ -192,8 +192,7 @@ namespace NorteTra.MobileOAM.Client.ViewModels
 		/// <summary>
 		/// USN accounts always map to OTHER. Otherwise the default is Texas, changed to OTHER when
 		/// the service address state is neither "texas" nor "tx"; a missing service address keeps
-		/// Texas. Called only when logged in, and CurrentAccount is dereferenced without a null
-		/// check.
+		/// Texas. Called only when logged in; a missing CurrentAccount also keeps Texas.
 		/// </summary>
 		private Int32 GetIndexFromAccount()
 		{
@@ -201,7 +200,7 @@ namespace NorteTra.MobileOAM.Client.ViewModels
 			
 			
 			var index = Array.IndexOf(_stateOptions, TEXAS);
-			if (_contextService.CurrentAccount.ServiceAddress != null)
+			if (_contextService.CurrentAccount != null && _contextService.CurrentAccount.ServiceAddress != null)
 			{
 				var state = _contextService.CurrentAccount.ServiceAddress.State ?? string.Empty;
 				if (!TEXAS_MODS.Contains(state.ToLower())) index = Array.IndexOf(_stateOptions, OTHER);
