@@ -260,6 +260,10 @@ namespace NorteTra.MobileOAM.Client.ViewModels
 				_dataAccess.GetHomeServicebyCoordinates(1, geoCode.Latitude, geoCode.Longitude, _serviceSelections[index],
 					new CancelableAction<OAMHomeService[]>(a =>
 					{
+						if (a.Length == 0)
+						{
+							_selectedServiceTypes.RemoveAt(results.Count);
+						}
 						results.AddRange(a);
 						GetHomeServiceAtPositionAndContinue(++index, results, geoCode, resultingAction);
 					}));
