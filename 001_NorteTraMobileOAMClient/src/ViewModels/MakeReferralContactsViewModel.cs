@@ -158,7 +158,7 @@ namespace NorteTra.MobileOAM.Client.ViewModels
         internal void UpdateCurrentContacts()
         {
             var contacts = new List<OAMContact>();
-            if (ContactLinks.Length > 0)
+            if (HasValidContactLinks())
             {
                 foreach (var link in ContactLinks)
                 {
