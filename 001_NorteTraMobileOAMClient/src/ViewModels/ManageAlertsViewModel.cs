@@ -257,7 +257,8 @@ namespace NorteTra.MobileOAM.Client.ViewModels
         private bool DayPickerVisible()
         {
             // Hide the day picker when the balance update frequency is "Daily"
-            OAMAlertSubscription alert = findAlertById(BALANCE_UPDATE_ID);
+            OAMAlertSubscription alert = AlertsPickerVisible(BALANCE_UPDATE_ID) ?
+                findAlertById(BALANCE_UPDATE_ID) : null;
             // Relies on AlertsPickerVisible first so alert is not null when SelectedValue is read.
             return (AlertsPickerVisible(BALANCE_UPDATE_ID) && !(alert.SelectedValue == "Daily"));
         }
