@@ -158,7 +158,7 @@ namespace NorteTra.MobileOAM.Client.ViewModels
             {
                 DisplayName = NickNameField.Value,
                 CVV = string.IsNullOrWhiteSpace(CreditCardCCVField.Value) ? string.Empty : CreditCardCCVField.Value,
-                ExpirationDate = CreditCardExpirationField.Value == DateTime.MinValue ? string.Empty :
+                ExpirationDate = !UpdateCCInfoField.Value || CreditCardExpirationField.Value == DateTime.MinValue ? string.Empty :
                                     CreditCardExpirationField.Value.ToString("MMyy"),
                 ZipCode = string.IsNullOrWhiteSpace(CreditCardZipCodeField.Value) ? string.Empty : CreditCardZipCodeField.Value,
                 WalletIdentifier = _paymentMethod.WalletIdentifier
