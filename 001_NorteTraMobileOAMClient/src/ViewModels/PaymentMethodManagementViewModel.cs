@@ -134,10 +134,10 @@ namespace NorteTra.MobileOAM.Client.ViewModels
             {
                 if (response.ReturnedObject != null)
                 {
-                    // When a non-null list arrives, PaymentMethodFields is not rebuilt here, so
-                    // the links keep the set built in the constructor.
+                    // When a non-null list arrives, PaymentMethodFields is rebuilt from it.
                     _paymentMethods = (PPCPaymentMethod[])response.ReturnedObject;
                     _contextService.PaymentMethods = _paymentMethods;
+                    PaymentMethodFields = GetLinksForPaymentMethods(_paymentMethods);
                 }
                 else
                 {
