@@ -106,18 +106,19 @@ namespace NorteTra.MobileOAM.Client.ViewModels
             };
 
             // for one account eligible only
+            OAMAccountProfile firstEligible = EligibleAccountProfiles.FirstOrDefault();
             SingleEligibleAccountNumberInfo = new FormFieldInfoTile(IsSingleAccountEligible)
             {
                 Label = SINGLEACCOUNT_LABEL,
-                SubText = EligibleAccountProfiles.First().DEAccountNumber
+                SubText = firstEligible != null ? firstEligible.DEAccountNumber : string.Empty
             };
             SingleEligibleAccountAddressInfo = new FormFieldInfoTile(IsSingleAccountEligible)
             {
                 Label = SINGLEACCOUNTADDRESS_LABEL,
-                SubText = string.Format(CHOOSEACCOUNT_PICKINGSUBTEXTFORMAT,
-                        EligibleAccountProfiles.First().ServiceAddress.FullAddress
-                        , Environment.NewLine, EligibleAccountProfiles.First().ServiceAddress.City
-                        , EligibleAccountProfiles.First().ServiceAddress.State, EligibleAccountProfiles.First().ServiceAddress.Zip)
+                SubText = firstEligible != null ? string.Format(CHOOSEACCOUNT_PICKINGSUBTEXTFORMAT,
+                        firstEligible.ServiceAddress.FullAddress
+                        , Environment.NewLine, firstEligible.ServiceAddress.City
+                        , firstEligible.ServiceAddress.State, firstEligible.ServiceAddress.Zip) : string.Empty
             };
 
 
