@@ -94,6 +94,7 @@ namespace NorteTra.MobileOAM.Client.ViewModels
                 {
                     _ScheduledPayment = (PPCScheduledPayment[])response.ReturnedObject;
                     _contextService.ScheduledPayments = _ScheduledPayment;
+                    ScheduledPaymentFields = GetLinksForScheduledPayments(_ScheduledPayment);
                 }
                 else
                 {
