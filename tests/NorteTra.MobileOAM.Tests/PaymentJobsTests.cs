@@ -22,7 +22,7 @@ namespace NorteTra.MobileOAM.Tests
         [Fact]
         public void CardPaymentIsAuthorizedAndChangesBalanceAndHistory()
         {
-            var t = Phone.Run(Phone.With(Phone.With(PayOnline, NewCard), "type Payment ($)=50", "tap Submit Payment", "tap OK", "tap OK", "tap Logout",
+            var t = Phone.Run(Phone.With(Phone.With(PayOnline, NewCard), "type Payment ($)=50", "type Donation ($) =.", "tap Submit Payment", "tap OK", "tap OK", "tap Logout",
                 "tap Manage Your Account", "type Username=jsmith", "type Password=Houston#2024", "tap Login"));
             Assert.Contains("Payment Received", t);
             var root = Phone.Last(t);

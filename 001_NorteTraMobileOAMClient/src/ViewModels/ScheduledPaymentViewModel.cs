@@ -689,7 +689,8 @@ namespace NorteTra.MobileOAM.Client.ViewModels
 			bool isScheduled = (_accountType != OAMAccountType.PrePaid) && (DateTime.Compare(DateTime.Now.Date, DateField.Value.Date) < 0);
 			// An empty donation means there is no donation. Only an amount above zero, together
 			// with a future date, blocks the payment.
-			bool isDonation = !string.IsNullOrEmpty(DonationAmountField.Value) && (decimal.Parse(DonationAmountField.Value) > 0);
+			decimal donationAmount;
+			bool isDonation = !string.IsNullOrEmpty(DonationAmountField.Value) && decimal.TryParse(DonationAmountField.Value, out donationAmount) && (donationAmount > 0);
 			return isScheduled && isDonation;
 		}
 	}
