@@ -63,6 +63,12 @@ namespace NorteTra.MobileOAM.Client.Views
             _viewService.RunOnUIThread( _platformView, () =>
                 {
                     _viewService.DismissLoadingDialog( _platformView );
+                    if ( account == null )
+                    {
+                        _viewService.ShowConfirmationDialog( _platformView, "Success", "Your E-Bill preferences were saved.",
+                                                            ConfirmationAlertButton.OK, new EventHandler(( a, b ) => _viewService.EndPlatformView( _platformView )) );
+                        return;
+                    }
                     // The message comes from the refreshed account rather than the earlier choice,
                     // so it shows what the server reports.
                     _viewService.ShowConfirmationDialog( _platformView,
