@@ -157,6 +157,12 @@ namespace NorteTra.MobileOAM.Client.Android.Activities
             Com.Google.Analytics.Tracking.Android.EasyTracker.Instance.ActivityStop(this);
         }
 
+        protected override void OnDestroy()
+        {
+            ClientBootstrapper.ResolveFromContainer<IReviewService>().RequestReview -= ReviewService_RequestReview;
+            base.OnDestroy();
+        }
+
         /// <summary>
         /// Unregistering can throw if no receiver was registered; that error is ignored so Finish
         /// always runs.
