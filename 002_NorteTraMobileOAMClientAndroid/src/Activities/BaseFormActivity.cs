@@ -228,11 +228,14 @@ namespace NorteTra.MobileOAM.Client.Android.Activities
 				var cell = CellFactory.GetCell(fff, convertView, parent, _context);
 
 				{
-					try {
-						// A position that is already mapped keeps its first cell; the
-						// duplicate-key error is swallowed.
-						_cellMap.Add(position, cell);
-					} catch {}
+					// A position that is already mapped takes the new cell; the old cell's
+					// handlers are removed so it stops reacting to the field.
+					ICustomCell oldCell;
+					if (_cellMap.TryGetValue(position, out oldCell) && oldCell != cell)
+					{
+						oldCell.UnsubscribeEvents();
+					}
+					_cellMap[position] = cell;
 
 				}
 				convertView = cell.View;
