@@ -103,12 +103,15 @@ namespace NorteTra.MobileOAM.Client.Android.Activities
         {
             base.OnPause();
 
-            // OnPause and OnResume use _map with no null check, so they assume SetupMapIfNeeded
-            // has produced a map by then.
-            _map.MyLocationEnabled = false;
-            // Detached here and attached again in OnResume, so each pause and resume cycle leaves
-            // exactly one click handler.
-            _map.InfoWindowClick -= MapOnInfoWindowClick;
+            // OnPause and OnResume use _map only when SetupMapIfNeeded has produced a map by
+            // then.
+            if (_map != null)
+            {
+                _map.MyLocationEnabled = false;
+                // Detached here and attached again in OnResume, so each pause and resume cycle
+                // leaves exactly one click handler.
+                _map.InfoWindowClick -= MapOnInfoWindowClick;
+            }
         }
 
         protected override void OnResume()
@@ -131,12 +134,15 @@ namespace NorteTra.MobileOAM.Client.Android.Activities
                     AddSearchMarkerToMap();
                 }
             }
-            else if (_viewModel.UseCurrentLocation())
+            else if (_map != null && _viewModel.UseCurrentLocation())
             {
                 _map.MyLocationEnabled = true;
             }
 
-            _map.InfoWindowClick += MapOnInfoWindowClick;
+            if (_map != null)
+            {
+                _map.InfoWindowClick += MapOnInfoWindowClick;
+            }
         }
 
         #endregion Overrides
