@@ -88,9 +88,11 @@ namespace NorteTra.MobileOAM.Client.Android.Activities
                 Navigation.Link.HomeServicesResults.Parameters["SearchString"] = "your last known location";
             }
 
-            // This line runs even when _androidLocationService is null, so the service must have
-            // been set up before this method is called.
-            Navigation.Link.HomeServicesResults.Parameters["LastKnownLocation"] = _androidLocationService.IsLastKnownLocationMessage;
+            // This line runs only when _androidLocationService has been set up.
+            if (_androidLocationService != null)
+            {
+                Navigation.Link.HomeServicesResults.Parameters["LastKnownLocation"] = _androidLocationService.IsLastKnownLocationMessage;
+            }
         }
 	}
 }
