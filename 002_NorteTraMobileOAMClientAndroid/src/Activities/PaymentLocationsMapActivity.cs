@@ -92,8 +92,11 @@ namespace NorteTra.MobileOAM.Client.Android.Activities
         {
             base.OnPause();
 
-            _map.MyLocationEnabled = false;
-            _map.InfoWindowClick -= MapOnInfoWindowClick;
+            if (_map != null)
+            {
+                _map.MyLocationEnabled = false;
+                _map.InfoWindowClick -= MapOnInfoWindowClick;
+            }
         }
 
         protected override void OnResume()
@@ -107,7 +110,10 @@ namespace NorteTra.MobileOAM.Client.Android.Activities
             // AddSearchMarkerToMap.
             AddSearchMarkerToMap(lastKnownLocationToastMessage);
 
-            _map.InfoWindowClick += MapOnInfoWindowClick;
+            if (_map != null)
+            {
+                _map.InfoWindowClick += MapOnInfoWindowClick;
+            }
         }
 
         #endregion Overrides
