@@ -20,15 +20,18 @@ namespace NorteTra.MobileOAM.Tests
         [Fact]
         public void PrepaidUsageOpensAMonthsDailyViewAndGoesBackToMonthly()
         {
-            var t = Phone.Run(Phone.With(Phone.SignInPrepaid, "tap Usage", "tap OK", "back", "tap Usage", "follow showdetailatindex:///1", "tap OK", "tap Monthly"));
+            var t = Phone.Run(Phone.With(Phone.SignInPrepaid, "tap Usage", "tap OK", "back", "tap Usage", "follow showdetailatindex:///1", "tap OK", "tap Monthly", "tap 6 Months"));
             Assert.Contains("page given: javascript:RunDaily('usage,prior,cost,temp,start,end\\n", t);
             // Every visit shows the same prepaid months: the one-day shift is not applied again.
             var months = Regex.Matches(t, @"javascript:Run\('[^']*'\)");
             Assert.Equal(2, months.Count);
             Assert.Equal(months[0].Value, months[1].Value);
             Assert.Matches(new Regex(@"\[ \] [A-Z][a-z]{2} \d{4}\n"), t);
-            Assert.Contains("page given: javascript:GoToDefault()", Phone.Last(t));
-            Assert.Contains("[ ] 6 Months", Phone.Last(t));
+            var monthly = Phone.Last(t.Remove(t.LastIndexOf("\n> tap 6 Months")));
+            Assert.Contains("page given: javascript:GoToDefault()", monthly);
+            Assert.Contains("[ ] 6 Months", monthly);
+            // Back in monthly mode, one tap sends one script.
+            Assert.Single(Regex.Matches(Phone.Last(t), @"PivotMonths\(6\)"));
         }
 
         [Fact]

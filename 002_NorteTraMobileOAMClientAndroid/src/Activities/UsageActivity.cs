@@ -37,6 +37,10 @@ namespace NorteTra.MobileOAM.Client.Android.Activities
         private bool _toggledByTemp;
         private bool _toggledByPrior;
         private RelativeLayout _layout;
+        private EventHandler<CompoundButton.CheckedChangeEventArgs> _monthlyViewHandler;
+        private EventHandler<CompoundButton.CheckedChangeEventArgs> _priorHandler;
+        private EventHandler<CompoundButton.CheckedChangeEventArgs> _tempHandler;
+        private EventHandler<RadioGroup.CheckedChangeEventArgs> _monthsHandler;
 
         public UsageActivity()
             : this(ClientBootstrapper.ResolveFromContainer<UsageViewModel>())
@@ -330,7 +334,8 @@ namespace NorteTra.MobileOAM.Client.Android.Activities
                 toggleMonthlyView.Checked = false;
                 // Checking Monthly leaves daily mode: it resets the chart script and runs OnResume
                 // again to rebuild the monthly controls.
-                toggleMonthlyView.CheckedChange += (s, e) =>
+                toggleMonthlyView.CheckedChange -= _monthlyViewHandler;
+                _monthlyViewHandler = (s, e) =>
                     {
                         if (toggleMonthlyView.Checked)
                         {
@@ -339,6 +344,7 @@ namespace NorteTra.MobileOAM.Client.Android.Activities
                             OnResume();
                         }
                     };
+                toggleMonthlyView.CheckedChange += _monthlyViewHandler;
             }
             else
             {
@@ -358,7 +364,8 @@ namespace NorteTra.MobileOAM.Client.Android.Activities
                     // Prior-year and temperature are mutually exclusive. When one turns on while
                     // the other is on, it sets a flag and unchecks the other. That handler sees
                     // the flag, clears it, and skips its script, so each tap sends one script.
-                    togglePrior.CheckedChange +=
+                    togglePrior.CheckedChange -= _priorHandler;
+                    _priorHandler =
                         (s, e) =>
                             {
                                 if (e.IsChecked && toggleTemp.Checked)
@@ -376,6 +383,7 @@ namespace NorteTra.MobileOAM.Client.Android.Activities
                                     _webView.LoadUrl(JAVASCRIPT_PREFIX + string.Format(_viewModel.UsageScriptPriorYearToggle, e.IsChecked ? _viewModel.UsageScriptTrue : _viewModel.UsageScriptFalse));
                                 }
                             };
+                    togglePrior.CheckedChange += _priorHandler;
                 }
                 else
                 {
@@ -384,7 +392,8 @@ namespace NorteTra.MobileOAM.Client.Android.Activities
 
                 toggleTemp.Checked = false;
 
-                toggleTemp.CheckedChange +=
+                toggleTemp.CheckedChange -= _tempHandler;
+                _tempHandler =
                     (s, e) =>
                         {
                             if (e.IsChecked && togglePrior.Checked)
@@ -403,6 +412,7 @@ namespace NorteTra.MobileOAM.Client.Android.Activities
                             }
 
                         };
+                toggleTemp.CheckedChange += _tempHandler;
                 // The temperature toggle is always hidden in monthly mode, even though its handler
                 // is attached.
                 toggleTemp.Visibility = ViewStates.Gone;
@@ -424,7 +434,8 @@ namespace NorteTra.MobileOAM.Client.Android.Activities
 
                 var radioGroup = _layout.FindViewById<RadioGroup>(Resource.Id.UsageMonthRadio);
 
-                radioGroup.CheckedChange +=
+                radioGroup.CheckedChange -= _monthsHandler;
+                _monthsHandler =
                     (s, e) =>
                         {
                             string monthsScript = string.Empty;
@@ -445,6 +456,7 @@ namespace NorteTra.MobileOAM.Client.Android.Activities
                             }
                             _webView.LoadUrl(JAVASCRIPT_PREFIX + string.Format(_viewModel.UsageScriptPivotMonths, monthsScript));
                         };
+                radioGroup.CheckedChange += _monthsHandler;
             }
 
             _baseView.AddView(_layout);
