@@ -125,10 +125,13 @@ namespace NorteTra.MobileOAM.Client.Android.CustomCells {
 		#endregion
 
 		/// <summary>
-		/// Yes in the prompt opens StoreUrl, which may be blank if the direct launch failed.
+		/// Yes in the prompt opens StoreUrl; nothing is opened when it is blank, as after a failed direct launch.
 		/// </summary>
 		private void DoNavigation (object sender, EventArgs e)
 		{
+			if (string.IsNullOrWhiteSpace (_formField.Link.StoreUrl)) {
+				return;
+			}
 			var uri = Intent.ActionView;	
 			var intent = new Intent(uri);
 			intent.SetData(global::Android.Net.Uri.Parse(_formField.Link.StoreUrl));
