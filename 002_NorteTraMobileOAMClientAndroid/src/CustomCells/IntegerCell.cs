@@ -77,14 +77,15 @@ namespace NorteTra.MobileOAM.Client.Android.CustomCells
 			var textBox = View.FindViewById<EditText>(Resource.Id.IntegerCellText);
 			
 			// Empty text and any value that parses to zero, such as "00", both store 0.
-			// Convert.ToInt32 throws on text it cannot parse or on values beyond the int range.
-			if (textBox.Text == null || textBox.Text == string.Empty || Convert.ToInt32(textBox.Text) == 0)
+			// Text that does not parse to an int, such as a value beyond the int range, leaves the stored value as it is.
+			int parsed;
+			if (textBox.Text == null || textBox.Text == string.Empty)
 			{
 				_field.Value = 0;
 			}
-			else
+			else if (int.TryParse(textBox.Text, out parsed))
 			{
-				_field.Value = Convert.ToInt32(textBox.Text);
+				_field.Value = parsed;
 			}
 		}
     }
