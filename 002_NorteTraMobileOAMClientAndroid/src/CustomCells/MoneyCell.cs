@@ -79,9 +79,13 @@ namespace NorteTra.MobileOAM.Client.Android.CustomCells
 			}
 			else
 			{
-                // Convert.ToDecimal throws on unparsable text such as a lone "."; the parse
+                // Unparsable text such as a lone "." counts as zero; the parse
                 // follows the current culture.
-                decimal rawValue = System.Convert.ToDecimal(textBox.Text);
+                decimal rawValue;
+                if (!System.Decimal.TryParse(textBox.Text, out rawValue))
+                {
+                    rawValue = 0.0M;
+                }
                 // Rounds to cents, with halves moving away from zero, e.g. 1.005 becomes 1.01 and
                 // -1.005 becomes -1.01.
                 _field.Value = System.Decimal.Round(rawValue, 2, System.MidpointRounding.AwayFromZero);
