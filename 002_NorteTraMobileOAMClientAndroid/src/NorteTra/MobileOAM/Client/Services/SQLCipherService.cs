@@ -212,7 +212,7 @@ namespace NorteTra.MobileOAM.Client.Services
 			{
 				// Any count other than one starts over with a new, unsaved model; it is written by
 				// the next UpdateReview.
-				_conn.DeleteAll<CredentialsModel>();
+				_conn.DeleteAll<ReviewModel>();
 				retVal = new ReviewModel()
 				{
 					Id = REVIEW_ID,
