@@ -38,6 +38,17 @@ namespace Android.Locations
         /// Milliseconds since 1970 (UTC).
         /// </summary>
         public long Time { get; set; }
+
+        /// <summary>
+        /// Great-circle distance in metres on a sphere of the Earth's mean radius.
+        /// </summary>
+        public float DistanceTo(Location dest)
+        {
+            double toRad = Math.PI / 180;
+            double h = Math.Pow(Math.Sin((dest.Latitude - Latitude) * toRad / 2), 2)
+                + Math.Cos(Latitude * toRad) * Math.Cos(dest.Latitude * toRad) * Math.Pow(Math.Sin((dest.Longitude - Longitude) * toRad / 2), 2);
+            return (float)(6371008.8 * 2 * Math.Asin(Math.Sqrt(h)));
+        }
     }
 
     public sealed class LocationManager : Java.Lang.Object

@@ -35,10 +35,12 @@ namespace NorteTra.MobileOAM.Tests
         public void PaymentLocationsByDeviceLocationAndEmptySearch()
         {
             var t = Phone.Run("tap Payment Locations", "send Search", "tap OK", "offline", "tap Search using current location", "tap OK", "online",
-                "location 29.7725 -95.4110", "tap Search using current location");
+                "location 29.7725 -95.4110", "tap Search using current location", "back", "location 29.308 -94.793", "tap Search using current location");
             Assert.Contains("You must enter at least a complete street address or zip code.", t);
             Assert.Contains("Connection Error", t);
-            Assert.Contains("near your current location\n  [2] Heights Pharmacy | 1001 Studewood St\nCash - 1.8 miles", Phone.Last(t));
+            Assert.Contains("near your current location\n  [2] Heights Pharmacy | 1001 Studewood St\nCash - 1.8 miles", Phone.Last(t.Remove(t.LastIndexOf("\n> back"))));
+            // After the device moves, the newer fix of the same accuracy is searched.
+            Assert.Contains("near your current location\n  [2] Galveston Island Payment Center | 2228 Mechanic St", Phone.Last(t));
         }
 
         [Fact]

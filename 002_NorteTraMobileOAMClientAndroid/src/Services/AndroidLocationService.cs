@@ -98,8 +98,8 @@ namespace NorteTra.MobileOAM.Client.Android.Services
 
         public void OnLocationChanged(Location location)
         {
-            // A later fix replaces the stored one only if it is strictly more accurate, so a stale
-            // but precise fix is kept.
+            // A later fix replaces the stored one if it is strictly more accurate, or if it is newer
+            // and lies outside the stored fix's accuracy radius.
             _currentLocation = GetMoreAccurateLocation(location, _currentLocation);
         }
 
@@ -134,7 +134,9 @@ namespace NorteTra.MobileOAM.Client.Android.Services
                 return newLocation;
             }
             var isMoreAccurate = newLocation.Accuracy < currentLocation.Accuracy;
-            if (isMoreAccurate)
+            var hasMovedAway = newLocation.Time > currentLocation.Time
+                && newLocation.DistanceTo(currentLocation) > currentLocation.Accuracy;
+            if (isMoreAccurate || hasMovedAway)
             {
                 return newLocation;
             }
