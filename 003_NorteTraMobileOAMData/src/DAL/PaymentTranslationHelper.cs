@@ -225,7 +225,7 @@ namespace NorteTra.MobileOAM.Data.DAL
                         parts.Add(PaymentAccountValidationFailedMessage(response.PaymentNumberValidationState));
                     }
                     parts.Add(WalletResultMessage(response.AddtoWalletResult, SAVING, SAVED));
-                }, () => response.CardValidationState != ProxyCardNumberValidationState.Invalid);
+                }, () => response == null || response.CardValidationState != ProxyCardNumberValidationState.Invalid);
         }
 
         /// <summary>
@@ -265,7 +265,7 @@ namespace NorteTra.MobileOAM.Data.DAL
                     {
                         parts.Add(WalletResultMessage(response.InsertWalletResult, SAVING, SAVED));
                     }
-                }, () => !((response.CardValidationResult == ProxyCardNumberValidationState.Invalid) || (response.CardValidationResult == ProxyCardNumberValidationState.Blocked) || (response.CardValidationResult == ProxyCardNumberValidationState.Expired) || (response.CheckValidationResult == ProxyCheckValidationState.Invalid) || (response.CheckValidationResult == ProxyCheckValidationState.BlockedAccount) || (response.InsertWalletResult == ProxyFundingSourceManagementResult.DuplicateWalletItem)));
+                }, () => response == null || !((response.CardValidationResult == ProxyCardNumberValidationState.Invalid) || (response.CardValidationResult == ProxyCardNumberValidationState.Blocked) || (response.CardValidationResult == ProxyCardNumberValidationState.Expired) || (response.CheckValidationResult == ProxyCheckValidationState.Invalid) || (response.CheckValidationResult == ProxyCheckValidationState.BlockedAccount) || (response.InsertWalletResult == ProxyFundingSourceManagementResult.DuplicateWalletItem)));
         }
 
         /// <summary>
