@@ -203,12 +203,12 @@ namespace NorteTra.MobileOAM.Client.ViewModels
             // point at real entries, not placeholders, so callers are expected to pass
             // AreFieldsValid first.
             String stateCode = ((OAMStateOption)StatePicker.SelectedOption).StateCode;
-            String utilityCode = ((OAMCommodityOption)CommodityPicker.SelectedOption).Code;
-            String commodityCode = ((OAMUtilityOption)UtilityPicker.SelectedOption).UtilityCode;
+            String commodityCode = ((OAMCommodityOption)CommodityPicker.SelectedOption).Code;
+            String utilityCode = ((OAMUtilityOption)UtilityPicker.SelectedOption).UtilityCode;
 
             _dataAccess.AddAccount(AccountNumberField.Value, FirstNameField.Value, LastNameField.Value,
                 PhoneField.Value, EmailField.Value, ZipCodeField.Value, 
-                stateCode, utilityCode, commodityCode, resultingAction);
+                stateCode, commodityCode, utilityCode, resultingAction);
         }
 
         internal void GetOptions(CancelableAction<OAMStateOption[]> resultingAction)
