@@ -215,7 +215,7 @@ namespace NorteTra.MobileOAM.Client.Android.Activities
 
 			public override View GetView(int position, View convertView, ViewGroup parent)
 			{
-				var fff = this[position];
+				var field = this[position];
 
 				// When a recycled row is reused, the old cell's handlers are removed first so it
 				// stops reacting to the field it left.
@@ -225,7 +225,7 @@ namespace NorteTra.MobileOAM.Client.Android.Activities
 					kvp.Value.UnsubscribeEvents();
 					_cellMap.Remove(kvp.Key);
 				}
-				var cell = CellFactory.GetCell(fff, convertView, parent, _context);
+				var cell = CellFactory.GetCell(field, convertView, parent, _context);
 
 				{
 					// A position that is already mapped takes the new cell; the old cell's
