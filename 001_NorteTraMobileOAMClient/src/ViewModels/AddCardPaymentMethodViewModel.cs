@@ -160,7 +160,7 @@ namespace NorteTra.MobileOAM.Client.ViewModels
             {
                 // On failure the stored payment methods stay as they were; only a successful
                 // response replaces them.
-                _contextService.PaymentMethods = (NorteTra.MobileOAM.Entity.PPCPaymentMethod[])(object)response.ReturnedObject;
+                _contextService.PaymentMethods = (NorteTra.MobileOAM.Entity.PPCPaymentMethod[])response.ReturnedObject;
             }
         }
 
