@@ -101,13 +101,12 @@ namespace NorteTra.MobileOAM.Client.Android.CustomCells {
 				else
 				{
 				    //Start OPower App	
-				    var uri = Intent.ActionView;
-				    var intent = new Intent(uri);
+				    var intent = new Intent(Intent.ActionView);
 				    intent.SetData(global::Android.Net.Uri.Parse("opowerthermostat://opower.com/"));
 				    View.Context.StartActivity(intent);
 				}
 			}
-			catch(Exception ex)
+			catch(Exception)
 			{
 				//Create dialog options for Missing App
 				ConfirmationDialog.Show ("Missing App", "This feature requires a third party application. Would you like to install?", View.Context, DoNavigation, ConfirmationAlertButton.OKCancel);
@@ -132,8 +131,7 @@ namespace NorteTra.MobileOAM.Client.Android.CustomCells {
 			if (string.IsNullOrWhiteSpace (_formField.Link.StoreUrl)) {
 				return;
 			}
-			var uri = Intent.ActionView;	
-			var intent = new Intent(uri);
+			var intent = new Intent(Intent.ActionView);
 			intent.SetData(global::Android.Net.Uri.Parse(_formField.Link.StoreUrl));
 			View.Context.StartActivity(intent);	
 		}

@@ -198,9 +198,8 @@ namespace NorteTra.MobileOAM.Client.Services
 			{
 				results = _conn.Query<ReviewModel>(REVIEW_QUERY, REVIEW_ID);
 			}
-			catch (Exception e)
+			catch (Exception)
 			{
-				var msg = e.Message;
 				results = new List<ReviewModel>();
 			}
 
