@@ -8,7 +8,6 @@ namespace NorteTra.MobileOAM.Client.Android.Activities
 	using global::Android.Content.PM;
 	using global::Android.Locations;
 	using global::Android.OS;
-	using NorteTra.MobileOAM.Client.Android.Services;
 
 	/// <summary>
 	/// Home services search screen with an option to search near the device's current location.

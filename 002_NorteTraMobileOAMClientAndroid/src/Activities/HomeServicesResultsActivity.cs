@@ -6,7 +6,6 @@ namespace NorteTra.MobileOAM.Client.Android.Activities
 	using Dialogs;
 	using Navigation;
 	using Services;
-	using ViewModels;
 	using Views;
 	using Xamarin.Mobile;
 	using global::Android.App;
