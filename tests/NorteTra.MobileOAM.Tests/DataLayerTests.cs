@@ -1,10 +1,13 @@
 using System;
+using System.Collections.Concurrent;
 using System.Linq;
 using NorteTra.MobileOAM.Data.Branding;
 using NorteTra.MobileOAM.Data.DAL;
+using NorteTra.MobileOAM.Data.Factory;
 using NorteTra.MobileOAM.Data.PaymentServiceReference;
 using NorteTra.MobileOAM.Data.SecureServiceReference;
 using NorteTra.MobileOAM.Entity;
+using NorteTra.MobileOAM.Stubs.Services;
 using Xunit;
 
 namespace NorteTra.MobileOAM.Tests
@@ -79,6 +82,25 @@ namespace NorteTra.MobileOAM.Tests
             Assert.True(failed.SessionExpired);
             Assert.False(failed.DidSucceed);
             Assert.False(string.IsNullOrEmpty(failed.Message));
+        }
+
+        [Fact]
+        public void ScheduledPaymentCancelSucceedsOnlyWhenItWasCancelled()
+        {
+            var cancelled = PaymentTranslationHelper.ToClient(new ProxyCancelSchedulePaymentResponse { OperationResult = ProxyOperationResult.Success, CancelSchedulePayResult = ProxyScheduleResult.Cancelled });
+            var notFound = PaymentTranslationHelper.ToClient(new ProxyCancelSchedulePaymentResponse { OperationResult = ProxyOperationResult.Success, CancelSchedulePayResult = ProxyScheduleResult.NotFound });
+            Assert.True(cancelled.DidSucceed);
+            Assert.False(notFound.DidSucceed);
+        }
+
+        [Fact]
+        public void PaymentProcessorAvailabilityIsAnsweredOnce()
+        {
+            ServicesHost.Start();
+            var answers = new BlockingCollection<bool>();
+            new DataAccess(new ServiceFactory(), null, new FCPBrandingService()).isPaymentProcessorAvailable(answers.Add);
+            Assert.True(answers.TryTake(out var available, 60000) && available);
+            Assert.False(answers.TryTake(out _, 1000));
         }
     }
 }

@@ -167,16 +167,16 @@ namespace NorteTra.MobileOAM.Client.ViewModels
 
             // This lambda and the one below read the account captured here, not the current
             // account. The amount widgets therefore stay tied to the account that existed when the
-            // view model was built.
+            // view model was built, and stay hidden when there was none.
             AmountInfo = new FormFieldInformation(() =>
             {
-                return account.AccountType == OAMAccountType.PrePaid;
+                return account != null && account.AccountType == OAMAccountType.PrePaid;
             }, AmountInfo_Update);
 
 
             PaymentAmountField = new FormFieldPicker(() =>
             {
-                return account.AccountType == OAMAccountType.PrePaid; ;
+                return account != null && account.AccountType == OAMAccountType.PrePaid; ;
             }) { Label = PAYMENT_AMOUNT_LABEL, TypedOptions = new String[] { "$30", "$50", "$100", "$200" } };
 
             BlockReasonField = new FormFieldInformation(ShowBlockReasonField) { Label = BLOCK_REASON_LABEL };
@@ -357,12 +357,12 @@ namespace NorteTra.MobileOAM.Client.ViewModels
         #endregion
 
         /// <summary>
-        /// True only when an AutoPay method already exists and the selected method has a different
-        /// wallet identifier. With no current method, this is false.
+        /// True when no AutoPay method is loaded, or the selected method has a different wallet
+        /// identifier than the current one.
         /// </summary>
         internal Boolean PaymentMethodIsBeingUpdated()
         {
-            return CurrentAutoPayMethod != null && SelectedPaymentMethod.WalletIdentifier != CurrentAutoPayMethod.WalletIdentifier;
+            return CurrentAutoPayMethod == null || SelectedPaymentMethod.WalletIdentifier != CurrentAutoPayMethod.WalletIdentifier;
         }
 
         /// <summary>

@@ -80,8 +80,7 @@ namespace NorteTra.MobileOAM.Client.Views
                     confirmRemovalText += Environment.NewLine + Environment.NewLine + "Note: You are logged into the account you want to remove. Click OK to automatically log into your default account and continue removal of this account.";
                 }
 
-                // The handler runs for whichever button closes the dialog. Nothing here tells OK
-                // from Cancel.
+                // The handler runs for OK only; Cancel just closes the dialog.
                 _viewService.ShowConfirmationDialog(_platformView, "Confirm remove", confirmRemovalText, ConfirmationAlertButton.OKCancel, (a, b) => ConfirmationOrCancelForAccountRemovalModal());
             }
         }

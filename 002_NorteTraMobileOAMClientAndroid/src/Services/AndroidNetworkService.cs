@@ -47,7 +47,7 @@ namespace NorteTra.MobileOAM.Client.Android.Services
                 return NetworkStatus.Connected;
             }
            
-            return NetworkStatus.Connected;
+            return NetworkStatus.NotConnected;
         }
     }
 }

@@ -578,7 +578,7 @@ namespace NorteTra.MobileOAM.Data.DAL
             try
             {
                 HandleUtility(resultingAction,
-                    (c) => c.BeginisPaymentProcessorAvailable((r) => { try { resultingAction(c.EndisPaymentProcessorAvailable(r)); resultingAction(true); } catch { resultingAction(false); } }, null), false);
+                    (c) => c.BeginisPaymentProcessorAvailable((r) => { try { resultingAction(c.EndisPaymentProcessorAvailable(r)); } catch { resultingAction(false); } }, null), false);
             }
             catch
             {

@@ -409,9 +409,9 @@ namespace NorteTra.MobileOAM.Data.DAL
         {
             return ConvertResponse(response, (message, parts) =>
                 {
-                    // Success follows the operation result, not CancelSchedulePayResult. That
-                    // result decides only the text shown.
-                    message.DidSucceed = response.OperationResult == ProxyOperationResult.Success;
+                    // Success needs both the operation result and a Cancelled CancelSchedulePayResult,
+                    // which also decides the text shown.
+                    message.DidSucceed = response.OperationResult == ProxyOperationResult.Success && response.CancelSchedulePayResult == ProxyScheduleResult.Cancelled;
                     parts.Add(ScheduleResultMessage(response.CancelSchedulePayResult, REMOVING,REMOVED));
                 });
         }
