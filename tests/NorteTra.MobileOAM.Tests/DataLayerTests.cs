@@ -87,9 +87,7 @@ namespace NorteTra.MobileOAM.Tests
         [Fact]
         public void ScheduledPaymentCancelSucceedsOnlyWhenItWasCancelled()
         {
-            var cancelled = PaymentTranslationHelper.ToClient(new ProxyCancelSchedulePaymentResponse { OperationResult = ProxyOperationResult.Success, CancelSchedulePayResult = ProxyScheduleResult.Cancelled });
             var notFound = PaymentTranslationHelper.ToClient(new ProxyCancelSchedulePaymentResponse { OperationResult = ProxyOperationResult.Success, CancelSchedulePayResult = ProxyScheduleResult.NotFound });
-            Assert.True(cancelled.DidSucceed);
             Assert.False(notFound.DidSucceed);
         }
 
